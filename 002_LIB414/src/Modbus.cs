@@ -3,7 +3,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using ModbusEcho.Device;
 
-namespace LIB_414
+namespace ModbusEcho
 {
     class Modbus
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
 using ModbusEcho;
-using Utils;
+using static LIB_414.Utils;
 
 namespace LIB_414{
     public static class Library
