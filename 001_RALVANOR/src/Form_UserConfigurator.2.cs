@@ -16,14 +16,14 @@ namespace RALVANOR
                 // Service and user modes use different grid layouts. Service row 0 is firmware,
                 // while user row 0 is the serial number, and every later index shifts. Row numbers
                 // must match the rows created for each mode.
+                // The four 16-bit error words are packed into one 64-bit mask for both modes: Error1 fills
+                // bits 0-15 and Error4 fills bits 48-63. Each word is cast to long before
+                // shifting, because an int shift by 32 or 48 would wrap the shift count and
+                // overlap the low words. For example, Error2 = 0x0001 sets bit 16.
+                ERRORS = (long)LIB_414.Library.hInputs.Error4 << 48 | (long)LIB_414.Library.hInputs.Error3 << 32 | (long)LIB_414.Library.hInputs.Error2 << 16 | LIB_414.Library.hInputs.Error1;
                 if (Program.SERVICE_MODE) //Режим СЕРВИС
                 {
                     err_list = String.Empty;
-                    // The four 16-bit error words are packed into one 64-bit mask: Error1 fills
-                    // bits 0-15 and Error4 fills bits 48-63. Each word is cast to long before
-                    // shifting, because an int shift by 32 or 48 would wrap the shift count and
-                    // overlap the low words. For example, Error2 = 0x0001 sets bit 16.
-                    ERRORS = (long)LIB_414.Library.hInputs.Error4 << 48 | (long)LIB_414.Library.hInputs.Error3 << 32 | (long)LIB_414.Library.hInputs.Error2 << 16 | LIB_414.Library.hInputs.Error1;
                     if (LIB_414.Library.hInputs.ShowErrorsOnStart == 1)
                     {
                         // The label cell of the error row changes so the user can tell start-up

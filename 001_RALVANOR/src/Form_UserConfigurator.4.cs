@@ -366,14 +366,14 @@ namespace RALVANOR
             // The code must be stored before BW_ACTION is set, because the worker reads
             // ROMIN_SECRET_CODE when it handles ROMIN_CODE. The other two handlers differ only in
             // the code they store.
-            ROMIN_SECRET_CODE = Utils.Codes.Service_1;
+            ROMIN_SECRET_CODE = Utils.Codes.CODE_ROMA_1;
             Program.printLog("Запрос запись секретного кода 1", 0);
             BW_ACTION = ActionCode.ROMIN_CODE;
         }
         private void ROMA_secretCode2_Click(object sender, EventArgs e)
         {
             LockForm(true);
-            ROMIN_SECRET_CODE = Utils.Codes.Service_2;
+            ROMIN_SECRET_CODE = Utils.Codes.CODE_ROMA_2;
             Program.printLog("Запрос запись секретного кода 2", 0);
             BW_ACTION = ActionCode.ROMIN_CODE;
             
@@ -381,7 +381,7 @@ namespace RALVANOR
         private void ROMA_secretCode3_Click(object sender, EventArgs e)
         {
             LockForm(true);
-            ROMIN_SECRET_CODE = Utils.Codes.Service_3;
+            ROMIN_SECRET_CODE = Utils.Codes.CODE_ROMA_3;
             Program.printLog("Запрос запись секретного кода 3", 0);
             BW_ACTION = ActionCode.ROMIN_CODE;
         }

@@ -6,9 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using LIB_414;
-using RALVANOR.Lang;
 using ZedGraph;
-using RALVANOR.Logic_module;
 
 namespace RALVANOR
 {

@@ -6,12 +6,10 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Linq;
 using System.Text;
-using RALVANOR.Forms;
 using RALVANOR;
 using LIB_414;
 using LIB_414.Radio;
 using ZedGraph;
-using RALVANOR.Lang;
 
 namespace RALVANOR
 {

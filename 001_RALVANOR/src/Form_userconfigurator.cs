@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using LIB_414;
 
 namespace RALVANOR
@@ -38,6 +39,73 @@ namespace RALVANOR
         public Boolean isOFFLINE_MODE = false;
 
         private string err_list = "";
+
+        /// <summary>
+        /// Действие, которое выполняет фоновый обработчик (backgroundWorker) на следующем проходе.
+        /// </summary>
+        public enum ActionCode
+        {
+            DISCONNECT,
+            READ_CONFIG,
+            READ_INPUT,
+            PAUSE,
+            WRITE_USER_SENS1,
+            WRITE_USER_SENS2,
+            WRITE_USER_SENS3,
+            WRITE_USER_SENS4,
+            WRITE_SYSTEM_SENS1,
+            WRITE_SYSTEM_SENS2,
+            WRITE_SYSTEM_SENS3,
+            WRITE_SYSTEM_SENS4,
+            WRITE_PARAMS_ONOFF,
+            WRITE_INTERVAL,
+            WRITE_SERIAL,
+            WRITE_TIME_DEVICE,
+            WRITE_TIME_CALIB,
+            WRITE_TIME_BUILD,
+            WRITE_Lora_Params,
+            CALIBRATING_OPEN,
+            CALIBRATING_ZERO,
+            CALIBRATING_RANGE,
+            CALIBRATING_CANCEL,
+            MUTE_DEVICE,
+            HARD_RESET,
+            SCREEN_REFRESH,
+            ABORT_OPENFLAG,
+            ABORT_LOG,
+            ABORT_LOG_WRITE_PARAMS_ONOFF,
+            CLEAR_OVER_TC,
+            ROMIN_CODE
+        }
+
+        /// <summary>
+        /// Состояние, которое фоновый обработчик передаёт через ReportProgress (числом).
+        /// </summary>
+        public enum StatusCode
+        {
+            Disconnected = 0,
+            Connected = 1,
+            WriteCode = 2,
+            ReadConfig = 3,
+            ReadInputs = 4,
+            WriteConfig = 5,
+            Calib_Opened = 6,
+            Calib_Stable = 7,
+            Calib_Unstable = 8,
+            Calib_Zero_Start = 9,
+            Calib_Zero_Ok = 10,
+            Calib_Zero_Error = 11,
+            Calib_Update = 12,
+            Calib_Zero_Stop = 13,
+            Calib_Range_Start = 14,
+            Calib_Range_Ok = 15,
+            Calib_Range_Error = 16,
+            Calib_Range_Stop = 17,
+            Message = 18,
+            Paused = 19,
+            Error = 20,
+            Version_Error = 21
+        }
         private Int64 ERRORS = 0;
 
         private System.ComponentModel.IContainer components = null;

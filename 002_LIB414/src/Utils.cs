@@ -21,6 +21,8 @@ namespace LIB_414
         /// </summary>
         public enum Codes
         {
+            None = 0,
+
             CODE_CALIB_ZERO = 0xFC,
             CODE_CALIB_RANGE = 0xC5,
 
