@@ -529,7 +529,7 @@ namespace LIB_414
 
 
         /// <summary>
-        /// Reads 85 holding registers from 0 but maps only 0-77. Layout: 0-15 device fields, 16-75
+        /// Reads 85 holding registers from 0 but maps only 0-78. Layout: 0-15 device fields, 16-75
         /// four user-sensor blocks of 15 registers, 76-77 extra params. WriteHoldValues,
         /// WriteUserSens and WriteParamsOnOff use the same layout.
         /// </summary>
@@ -593,6 +593,7 @@ namespace LIB_414
 
                 Holds.Device_SecretParam2 = aReadedRegs[76];
                 Holds.Device_SecretParam3 = aReadedRegs[77];
+                Holds.ImmobilityTimer = aReadedRegs[78];
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
             {
@@ -1133,5 +1134,135 @@ namespace LIB_414
                 Library.hConnection.ClosePort();
             } //finally
         }//WriteSerial
+
+
+        /// <summary>
+        /// Register 78 is the field ReadHoldValues maps to ImmobilityTimer.
+        /// </summary>
+        public static void WriteImmobilityTimer(UInt16 timer)
+        {
+            try
+            {
+                if (UnlockHoldTable())
+                {
+                    Library.hConnection.OpenPort();
+
+                    aReadedRegs = new UInt16[1];
+
+                    aReadedRegs[0] = timer;
+
+                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, 78, aReadedRegs);
+
+                    Library.hConnection.ClosePort();
+
+                    LockHoldTable();
+                }
+                else
+                    throw new Exception("Невозможно разблокировать прибор для записи таймера неподвижности");
+            }
+            catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
+            {
+                throw;
+            } //catch
+
+            finally
+            {
+                Library.hConnection.ClosePort();
+            } //finally
+        } //WriteImmobilityTimer
+
+
+        /// <summary>
+        /// Чтение параметров LoRa: registers 1000-1032 in one request. 1000 is the mode, then
+        /// NwkSKey (8), ABP AppSKey (8), OTAA AppEUI (4), OTAA AppKey (8) and DevEUI (4), each key
+        /// a hex string of four digits per register, first register first.
+        /// </summary>
+        public static void ReadLoraHoldValues(ref Radio.sLoraHolds Lora)
+        {
+            try
+            {
+                Library.hConnection.OpenPort();
+
+                aReadedRegs = ModbusEcho.Modbus.ReadRegistersHOLD(Library.hConnection.Port, Library.MODBUS_ADDRESS, 1000, 33);
+
+                Library.hConnection.ClosePort();
+
+                Lora.LoraMod = aReadedRegs[0];
+                Lora.NwkSKey = RegsToHex(aReadedRegs, 1, 8);
+                Lora.ABP_AppSKey = RegsToHex(aReadedRegs, 9, 8);
+                Lora.OTAA_AppEUI = RegsToHex(aReadedRegs, 17, 4);
+                Lora.OTAA_AppSKey = RegsToHex(aReadedRegs, 21, 8);
+                Lora.Dev_EUI = RegsToHex(aReadedRegs, 29, 4);
+            }
+            catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
+            {
+                throw;
+            } //catch
+
+            finally
+            {
+                Library.hConnection.ClosePort();
+            } //finally
+        } //ReadLoraHoldValues
+
+
+        /// <summary>
+        /// Запись режима и ключей LoRa в регистры 1000-1028. keys: NwkSKey, ABP AppSKey,
+        /// OTAA AppEUI, OTAA AppKey, hex without dashes (32, 32, 16 and 32 digits). A key that is
+        /// not hex or has another length throws before anything is written. DevEUI is not written.
+        /// </summary>
+        public static void WriteLoraParams(int mode, string[] keys)
+        {
+            try
+            {
+                ushort[] writeArray = new ushort[29];
+                writeArray[0] = (ushort)mode;
+                HexToRegs(keys[0], writeArray, 1, 8);
+                HexToRegs(keys[1], writeArray, 9, 8);
+                HexToRegs(keys[2], writeArray, 17, 4);
+                HexToRegs(keys[3], writeArray, 21, 8);
+
+                if (UnlockHoldTable())
+                {
+                    Library.hConnection.OpenPort();
+
+                    aReadedRegs = writeArray;
+
+                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, 1000, aReadedRegs);
+
+                    Library.hConnection.ClosePort();
+
+                    LockHoldTable();
+                }
+                else
+                    throw new Exception("Невозможно разблокировать прибор для записи параметров LoRa");
+            }
+            catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
+            {
+                throw;
+            } //catch
+
+            finally
+            {
+                Library.hConnection.ClosePort();
+            } //finally
+        } //WriteLoraParams
+
+
+        // Регистры -> строка hex (4 цифры на регистр)
+        private static string RegsToHex(ushort[] regs, int start, int count)
+        {
+            return string.Concat(regs.Skip(start).Take(count).Select(r => r.ToString("X4")));
+        }
+
+        // Строка hex -> регистры; неверный ключ - исключение
+        private static void HexToRegs(string key, ushort[] regs, int start, int count)
+        {
+            if (key == null || key.Length != count * 4 || !key.All(Uri.IsHexDigit))
+                throw new Exception("Некорректный ключ LoRa: " + key);
+
+            for (int i = 0; i < count; i++)
+                regs[start + i] = Convert.ToUInt16(key.Substring(i * 4, 4), 16);
+        }
     }  // class MCMDs  end
 }  // main namespace

@@ -453,6 +453,7 @@ namespace LIB_414
             public sSensUser[] UserSensors;
             public ushort Device_SecretParam2;
             public ushort Device_SecretParam3;
+            public ushort ImmobilityTimer;
 
             public sHolds(byte n)
             {
@@ -486,6 +487,7 @@ namespace LIB_414
 
                 Device_SecretParam2 = 0;
                 Device_SecretParam3 = 0;
+                ImmobilityTimer = 0;
             }
         }
 

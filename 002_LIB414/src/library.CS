@@ -12,6 +12,7 @@ namespace LIB_414{
         
         public static sHolds hHolds;
         public static sInput hInputs;
+        public static Radio.sLoraHolds loraholds;
 
         public static sSensSystem Sens_forSave;
         public static List<sSensSystem> listOfSensors = new List<sSensSystem>();
