@@ -273,6 +273,10 @@ namespace RALVANOR
         public Form_UserConfigurator()
         {
             InitializeComponent();
+            // ZedGraphControl makes its window in its own constructor, before it has a parent; under
+            // Mono that window stays outside the form once the graph is hidden before the form is
+            // shown (UI_offline), so it is dropped here and made anew where the graph is shown.
+            typeof(Control).GetMethod("DestroyHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(zedGraphControl1, null);
 
             // Starts in the offline UI state so nothing that needs a dock is usable until a
             // connection is made.

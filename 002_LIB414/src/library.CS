@@ -10,7 +10,7 @@ namespace LIB_414{
     {
         #region DATA
         
-        public static sHolds hHolds;
+        public static sHolds hHolds = new sHolds(1);
         public static sInput hInputs;
         public static Radio.sLoraHolds loraholds;
 

@@ -6,8 +6,18 @@ using Xunit;
 namespace LIB414.Tests
 {
     // Library job L6: the sensor editor controls, through the calls their forms make.
+    [Collection("Library state")]
     public class ControlSensorTests
     {
+        // Mono's Windows Forms keeps to one UI thread: the controls are built and shown on the
+        // main window's.
+        private readonly MainWindow w;
+
+        public ControlSensorTests(MainWindow window)
+        {
+            w = window;
+        }
+
         // CO sensor: volume PPM with e = -1, mass mg/m3 with e = -2; PGA 2.048 V / INTZ 50%,
         // gain 120k / 33 ohm / + / 4%, with bits outside the fields set to see them carried.
         private static Utils.sSensSystem Sensor()
@@ -34,7 +44,9 @@ namespace LIB414.Tests
         }
 
         [Fact]
-        public void ControlSensor_CarriesEveryFieldAndWritesEditsToRawBits()
+        public void ControlSensor_CarriesEveryFieldAndWritesEditsToRawBits() => w.On(() => { ControlSensor_CarriesEveryFieldAndWritesEditsToRawBits_OnUi(); return 0; });
+
+        private void ControlSensor_CarriesEveryFieldAndWritesEditsToRawBits_OnUi()
         {
             var s = Sensor();
             var c = new ControlSensor();
@@ -66,7 +78,9 @@ namespace LIB414.Tests
         }
 
         [Fact]
-        public void ControlSensorUser_CarriesEveryFieldAndFollowsUnitType()
+        public void ControlSensorUser_CarriesEveryFieldAndFollowsUnitType() => w.On(() => { ControlSensorUser_CarriesEveryFieldAndFollowsUnitType_OnUi(); return 0; });
+
+        private void ControlSensorUser_CarriesEveryFieldAndFollowsUnitType_OnUi()
         {
             var s = Sensor();
             var u = new Utils.sSensUser(1) { ADC_Lo = 130, ADC_Hi = 29000, FlagLimit = 0x0201, Limit1 = 2000, Limit2 = 5000,

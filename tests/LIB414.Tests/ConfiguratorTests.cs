@@ -1,0 +1,156 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LIB_414;
+using RALVANOR;
+using RALVANOR.Properties;
+using Xunit;
+
+namespace LIB414.Tests
+{
+    /// <summary>
+    /// The configurator's main window as Program.Main builds it, with its own message loop, set to
+    /// the device stand-in's port (DEVICE_PORT) and a sensor library of one sensor. Mono's Windows
+    /// Forms keeps to one UI thread, so every test of the window shares this one.
+    /// </summary>
+    public class MainWindow : IDisposable
+    {
+        public readonly string Library_file = Path.GetTempFileName();
+        public Form_UserConfigurator Form;
+        private readonly Thread ui;
+
+        public MainWindow()
+        {
+            File.Delete(Library_file);
+            Library.FILE_SENSOR_LIST = Library_file;
+            Library.listOfSensors.Clear();
+            Utils.AddSensor(new Utils.sSensSystem("CO"));
+            Settings.Default.LIB_PATH = Library_file;
+            Settings.Default.COM_NAME = Environment.GetEnvironmentVariable("DEVICE_PORT");
+            Settings.Default.LAST_LANG = 0;
+            Library.MODBUS_ADDRESS = 1;
+            Program.SERVICE_MODE = false;
+
+            var built = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                Form = Program.form_Configurator = new Form_UserConfigurator();
+                built.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(built.Wait(20000));
+            // The Shown handler's port check ends with the port in the status bar.
+            WaitFor(() => Form.IsHandleCreated && On(() => Get<ToolStripStatusLabel>("label_status_port").Text) == "Порт: " + Settings.Default.COM_NAME, "the port check at start");
+        }
+
+        public T On<T>(Func<T> f) => Form.InvokeRequired ? (T)Form.Invoke(f) : f();
+
+        public T Get<T>(string name) => On(() => (T)typeof(Form_UserConfigurator)
+            .GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Form));
+
+        public void Click(string handler) => On(() => typeof(Form_UserConfigurator)
+            .GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+            .Invoke(Form, new object[] { Form, EventArgs.Empty }));
+
+        public static void WaitFor(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out waiting for " + what);
+                Thread.Sleep(100);
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.BW_ACTION = Form_UserConfigurator.ActionCode.DISCONNECT;
+            WaitFor(() => !Get<BackgroundWorker>("backgroundWorker").IsBusy, "the worker to stop");
+            On(() => { Form.Close(); return 0; });
+            ui.Join(10000);
+            File.Delete(Library_file);
+        }
+    }
+
+    [CollectionDefinition("Library state")]
+    public class LibraryState : ICollectionFixture<MainWindow> { }
+
+    // Configurator jobs 1-3 and a write, from the main window.
+    [Collection("Library state")]
+    public class ConfiguratorTests
+    {
+        private readonly MainWindow w;
+
+        public ConfiguratorTests(MainWindow window)
+        {
+            w = window;
+            Library.MODBUS_ADDRESS = 1;
+            Library.FILE_SENSOR_LIST = w.Library_file;
+        }
+
+        private string Cell(int row, int column = 1) => w.On(() => Convert.ToString(w.Get<DataGridView>("dataGridView1").Rows[row].Cells[column].Value));
+
+        [Fact]
+        public void Start_BuildsBothLayoutsFromResources()
+        {
+            Assert.DoesNotContain(w.Get<TabPage>("tab_Service"), w.Get<TabControl>("tabControl1").TabPages.Cast<TabPage>());
+            Assert.Equal(3, w.Get<ComboBox>("cbWirelessMod").Items.Count);
+            Assert.False(string.IsNullOrEmpty(w.Get<Button>("button_sens1_write").Text));
+            Assert.Single(Library.listOfSensors);
+            try
+            {
+                w.On(() => { w.Form.CreateInputTable(); return 0; });
+                int userRows = w.On(() => w.Get<DataGridView>("dataGridView1").Rows.Count);
+                Program.SERVICE_MODE = true;
+                w.On(() => { w.Form.CreateInputTable(); return 0; });
+                Assert.True(w.On(() => w.Get<DataGridView>("dataGridView1").Rows.Count) > userRows);
+                Assert.Equal("Версия ПО", Cell(0, 0));
+            }
+            finally
+            {
+                Program.SERVICE_MODE = false;
+            }
+        }
+
+        [Fact]
+        public void ComSettings_SurviveRestart()
+        {
+            Settings.Default.Reload();
+            Utils.structComSettings saved = Program.LoadComSettings();
+            try
+            {
+                var com = new Utils.structComSettings(0) { sName = "/dev/ttyUSB9", iSpeed = 19200, iTimeout_msec = 300, iAddress = 7, sParity = "None", sSbits = "1", iDatabits = 8 };
+                Program.SaveComSettings(com);
+                Settings.Default.Reload();
+                Assert.Equal(com, Program.LoadComSettings());
+            }
+            finally
+            {
+                Program.SaveComSettings(saved);
+                Settings.Default.COM_NAME = Environment.GetEnvironmentVariable("DEVICE_PORT");
+            }
+        }
+
+        [Fact]
+        public void Connect_FillsInputTable_AndWritesReachTheDevice()
+        {
+            w.Click("toolStripButton_connect_Click");
+            MainWindow.WaitFor(() => Library.hHolds.Device_Firmware != 0 && Cell(1) == Utils.ParseVerison(Library.hHolds.Device_Firmware), "the input table");
+            Assert.Equal(Form_UserConfigurator.ActionCode.READ_INPUT, w.Form.BW_ACTION);
+
+            // Summary tab: the immobility timer goes with the device parameters.
+            w.On(() => w.Get<NumericUpDown>("ImmobilityTimerNumeric").Value = 77);
+            w.Click("button_write_onoff_params_Click");
+            MainWindow.WaitFor(() => Library.hHolds.ImmobilityTimer == 77, "the written timer read back");
+
+            w.Click("toolStripButton_connect_Click");
+            MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
+        }
+    }
+}
