@@ -317,6 +317,7 @@ namespace RALVANOR
             }
 
             DateTime buildDate = Program.GetLinkerTime(System.Reflection.Assembly.GetExecutingAssembly(), null);
+            this.Text = "ПГ-414. Версия " + VERSIA + " от " + buildDate.ToString("d");
 
             // Plot buffers: four series, one per sensor tab, each with data, min and max lists of
             // equal capacity.
