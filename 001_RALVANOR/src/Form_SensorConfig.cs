@@ -52,7 +52,7 @@ namespace RALVANOR
             // 
             // Form_SensorConfig
             // 
-            this.ClientSize = new System.Drawing.Size(900, 700);
+            this.ClientSize = new System.Drawing.Size(1060, 420);
             this.Controls.Add(this.tabControl_sensors);
             this.Controls.Add(this.button_write);
             this.StartPosition = FormStartPosition.CenterParent;

@@ -34,7 +34,7 @@ namespace RALVANOR
             // listBox_templates
             // 
             this.listBox_templates.Dock = DockStyle.Left;
-            this.listBox_templates.Width = 220;
+            this.listBox_templates.Width = 180;
             this.listBox_templates.SelectedIndexChanged += new EventHandler(this.listBox_templates_SelectedIndexChanged);
             // 
             // controlSensor1
@@ -58,7 +58,7 @@ namespace RALVANOR
             // 
             // SensEdit_EditTemplates
             // 
-            this.ClientSize = new System.Drawing.Size(1100, 700);
+            this.ClientSize = new System.Drawing.Size(1230, 400);
             this.Controls.Add(this.controlSensor1);
             this.Controls.Add(this.listBox_templates);
             this.Controls.Add(this.button_save);
