@@ -8,9 +8,9 @@
 # Returns the command's exit code; what it started is stopped by process id when it ends.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-port=/dev/ttyUSB41
-device_end=/tmp/ttyDEV41
-log=/tmp/device41.log
+port=${DEVICE_PORT:-/dev/ttyUSB41}                # another /dev/ttyUSBnn lets two runs go side by side
+device_end=/tmp/ttyDEV${port##*/ttyUSB}
+log=/tmp/device${port##*/ttyUSB}.log
 
 device_args=()
 while [ $# -gt 1 ] && [[ "$1" == --* ]]; do
