@@ -1,0 +1,168 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LIB_414;
+using RALVANOR;
+using Xunit;
+
+namespace LIB414.Tests
+{
+    // Configurator jobs 12, 16 and 7: the calibration window, the passport import and the system
+    // settings dialog, opened and pressed the way their handlers do it, against the device stand-in.
+    [Collection("Library state")]
+    public class DialogTests
+    {
+        private readonly MainWindow w;
+
+        public DialogTests(MainWindow window)
+        {
+            w = window;
+            Library.MODBUS_ADDRESS = 1;
+            Library.FILE_SENSOR_LIST = w.Library_file;
+        }
+
+        private static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        private static void Call(object o, string method, params object[] args) => o.GetType()
+            .GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .Invoke(o, args.Length > 0 ? args : new object[] { o, EventArgs.Empty });
+
+        // A handler that opens a modal window blocks the Invoke that runs it: such clicks are posted.
+        private void Post(Action a) => w.Form.BeginInvoke(a);
+
+        private T Open<T>() where T : Form
+        {
+            T f = null;
+            MainWindow.WaitFor(() => (f = w.On(() => Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible))) != null, typeof(T).Name);
+            return f;
+        }
+
+        // Mono's MessageBox is a form: its text is read and it is closed as the user's OK would.
+        private string CloseMessageBox()
+        {
+            Form box = null;
+            MainWindow.WaitFor(() => (box = w.On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, "a message box");
+            return w.On(() => { box.Close(); return F<string>(box, "msgbox_text"); });
+        }
+
+        private void Connect()
+        {
+            w.Click("toolStripButton_connect_Click");
+            MainWindow.WaitFor(() => w.On(() => w.Get<ToolStripStatusLabel>("label_status").Text) == "Подключен.", "the connection");
+        }
+
+        // Whatever dialog a failed step left open is closed, then the worker is stopped.
+        private void Finish()
+        {
+            w.On(() => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToArray()) f.Close(); return 0; });
+            if (w.Get<BackgroundWorker>("backgroundWorker").IsBusy) w.Click("toolStripButton_connect_Click");
+            MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
+        }
+
+        [Fact]
+        public void Calibrate_ZeroOfSensor1_IsConfirmedOnTheDevice()
+        {
+            try
+            {
+                Connect();
+                Post(() => w.Click("toolStripButton_calibrate_Click"));
+                Form_Calibrate c = Open<Form_Calibrate>();
+                Assert.Same(Program.form_Calibrate, c);
+                MainWindow.WaitFor(() => w.On(() => c.label_banner.Text) == "Готов к калибровке", "the open calibration");
+
+                w.On(() => F<CheckBox>(c, "checkBox_EC1").Checked = true);
+                Post(() => Call(c, "button_fix_zero_Click"));
+                MainWindow.WaitFor(() => w.On(() => c.label_banner.Text == "Значения стабилизировались. Можно фиксировать значения"
+                    && F<Button>(c, "button_fix_zero").Enabled), "the stable state");
+                Post(() => Call(c, "button_fix_zero_Click"));
+
+                Assert.Equal("Калибровка нуля успешно завершена!", CloseMessageBox());
+                // The worker's next poll shows the device's state after the confirm code 0x5601.
+                MainWindow.WaitFor(() => Library.hInputs.Code_Status == 0x3A01, "the confirmed zero of sensor 1");
+                Assert.Equal("Калибровки нуля успешно завершена", w.On(() => c.label_banner.Text));
+                Assert.False(w.On(() => F<CheckBox>(c, "checkBox_EC1").Checked));
+
+                w.On(() => { c.Close(); return 0; });
+                MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "reading the inputs again");
+            }
+            finally
+            {
+                Finish();
+            }
+        }
+
+        [Fact]
+        public void PassportImport_WritesOnlyTheChosenPart()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                Connect();
+                // A passport of the device with the first threshold of user sensors 1 and 2 changed.
+                w.On(() => { Utils.SavePassport(Utils.GetPassport(), file); return 0; });
+                Utils.sPassport p = Utils.LoadPassport(file);
+                ushort limit1 = p.Holds.UserSensors[0].Limit1, limit2 = p.Holds.UserSensors[1].Limit1;
+                p.Holds.UserSensors[0].Limit1 += 11;
+                p.Holds.UserSensors[1].Limit1 += 11;
+                Utils.SavePassport(p, file);
+
+                Post(() => w.Click("toolStripButton_passport_load_Click"));
+                Form_PassportImport d = Open<Form_PassportImport>();
+                Assert.Equal(Form_UserConfigurator.ActionCode.PAUSE, w.Form.BW_ACTION);
+                System.Threading.Thread.Sleep(1000); // the user picks the file; the poll in flight ends
+                // The browse button's steps once its file dialog returns the file, then user sensor 1 alone.
+                Post(() =>
+                {
+                    Utils.sPassport loaded = Utils.LoadPassport(file);
+                    F<TextBox>(d, "textBox_path").Text = file;
+                    Call(d, "updateTables", loaded);
+                    F<CheckBox>(d, "checkBox_user_sens1").Checked = true;
+                    Call(d, "button_import_Click");
+                });
+
+                Assert.Equal("Данные конфигурации успешно записаны в прибор!", CloseMessageBox());
+                MainWindow.WaitFor(() => w.On(() => F<Button>(d, "button_cancel").Enabled), "the import to end");
+                w.On(() => { Call(d, "button_cancel_Click"); return 0; });
+                Assert.Equal(Form_UserConfigurator.ActionCode.READ_CONFIG, w.Form.BW_ACTION);
+                MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "the configuration read back");
+                Assert.Equal(limit1 + 11, Library.hHolds.UserSensors[0].Limit1);
+                Assert.Equal(limit2, Library.hHolds.UserSensors[1].Limit1);
+            }
+            finally
+            {
+                Finish();
+                Utils.LoadSensorList(); // loading a passport empties the sensor library
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ShowSystemSettings_SavesTheSensorIntoTheLibrary()
+        {
+            int count = Library.listOfSensors.Count;
+            try
+            {
+                Connect();
+                Utils.sSensSystem s = Library.Sens1_ElHim1;
+                Post(() => new Form_ShowSystemSettings(Library.Sens1_ElHim1).ShowDialog(w.Form));
+                Form_ShowSystemSettings f = Open<Form_ShowSystemSettings>();
+                Post(() => Call(f, "button_save_Click"));
+                MainWindow.WaitFor(() => w.On(() => f.IsDisposed || !f.Visible), "the dialog to close");
+
+                Assert.Equal(count + 1, Library.listOfSensors.Count);
+                Assert.Equal(Utils.SensorToArray(s), Utils.SensorToArray(Library.listOfSensors.Last()));
+                Assert.True(Utils.LoadSensorList());
+                Assert.Equal(count + 1, Library.listOfSensors.Count);
+                Assert.Equal(Utils.SensorToArray(s), Utils.SensorToArray(Library.listOfSensors.Last()));
+            }
+            finally
+            {
+                Finish();
+                while (Library.listOfSensors.Count > count) Utils.removeSensor(Library.listOfSensors.Count - 1);
+            }
+        }
+    }
+}
