@@ -373,7 +373,7 @@ namespace RALVANOR
                 // The selection bitmask goes to the library before the mode change below, because
                 // the new mode hands the run to the polling loop.
                 Library.CALIB_SENSNUM = this.SENS_USE;
-                Library.FLAG_CALIB_SYSTEM = checkBox_system_calibrate.Checked;
+                Library.FLAG_CALIB_SYSTEM = checkBox_system_calibrate.Checked && Program.SERVICE_MODE;
                 // Zero calibration always sends 0 as the reference for all four sensors. Only the
                 // range path passes chCalibLimDiasble on.
                 Library.CALIB_PPB_EC1 = 0;
@@ -412,7 +412,7 @@ namespace RALVANOR
                 lockUI(true);
 
                 Library.CALIB_SENSNUM = this.SENS_USE;
-                Library.FLAG_CALIB_SYSTEM = checkBox_system_calibrate.Checked;
+                Library.FLAG_CALIB_SYSTEM = checkBox_system_calibrate.Checked && Program.SERVICE_MODE;
                 Library.CALIB_LIM_DISABLE = chCalibLimDiasble.Checked;
 
                 // The entered value is scaled back to device units and cast to ushort, which drops

@@ -77,6 +77,7 @@ namespace LIB414.Tests
                 Post(() => Call(c, "button_fix_zero_Click"));
                 MainWindow.WaitFor(() => w.On(() => c.label_banner.Text == "Значения стабилизировались. Можно фиксировать значения"
                     && F<Button>(c, "button_fix_zero").Enabled), "the stable state");
+                Assert.False(Library.FLAG_CALIB_SYSTEM); // system calibration is for service mode only
                 Post(() => Call(c, "button_fix_zero_Click"));
 
                 Assert.Equal("Калибровка нуля успешно завершена!", CloseMessageBox());
