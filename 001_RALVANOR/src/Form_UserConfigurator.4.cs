@@ -644,8 +644,7 @@ namespace RALVANOR
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
-            // The immobility timer is taken from the numeric control here. The active-sensors
-            // handler does not set it.
+            // The immobility timer is taken from the numeric control here.
             IMMOBILITY_TIMER = (ushort)ImmobilityTimerNumeric.Value;
             LockForm(true);
 
@@ -732,6 +731,8 @@ namespace RALVANOR
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
             PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
+            // WRITE_PARAMS_ONOFF writes the immobility timer too, so it keeps the shown value.
+            IMMOBILITY_TIMER = (ushort)ImmobilityTimerNumeric.Value;
 
             LockForm(true);
             BW_ACTION = ActionCode.WRITE_PARAMS_ONOFF;
