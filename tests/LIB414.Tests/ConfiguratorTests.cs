@@ -140,9 +140,17 @@ namespace LIB414.Tests
         [Fact]
         public void Connect_FillsInputTable_AndWritesReachTheDevice()
         {
+            MCmds.WriteImmobilityTimer(45);
             w.Click("toolStripButton_connect_Click");
             MainWindow.WaitFor(() => Library.hHolds.Device_Firmware != 0 && Cell(1) == Utils.ParseVerison(Library.hHolds.Device_Firmware), "the input table");
             Assert.Equal(Form_UserConfigurator.ActionCode.READ_INPUT, w.Form.BW_ACTION);
+
+            // Service tab: the active sensors go through the device parameters' write and keep the timer.
+            w.On(() => w.Get<CheckBox>("Service_checkBox_Sens2").Checked = false);
+            w.Click("button_write_active_sensors_Click");
+            MainWindow.WaitFor(() => Bits.getBit(Library.hHolds.Device_SecretParam, 7) == 1, "sensor 2 switched off");
+            Assert.Equal(45, Library.hHolds.ImmobilityTimer);
+            w.On(() => w.Get<CheckBox>("Service_checkBox_Sens2").Checked = true);
 
             // Summary tab: the immobility timer goes with the device parameters.
             w.On(() => w.Get<NumericUpDown>("ImmobilityTimerNumeric").Value = 77);
