@@ -217,8 +217,8 @@ namespace RALVANOR
             dataGridView_ref.Rows[12].Cells[2].Value = tmp_controluser.Main_numericUpDown_nkpr_to_vol.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
             dataGridView_ref.Rows[13].Cells[2].Value = tmp_controluser.ADC_numericUpDown_Value_Lo.Value;
             dataGridView_ref.Rows[14].Cells[2].Value = tmp_controluser.ADC_numericUpDown_Value_Hi.Value;
-            dataGridView_ref.Rows[15].Cells[2].Value = tmp_controluser.Main_button_limit1_condition.Text + " " + tmp_control.Main_numericUpDown_limit1_value.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
-            dataGridView_ref.Rows[16].Cells[2].Value = tmp_controluser.Main_button_limit2_condition.Text + " " + tmp_control.Main_numericUpDown_limit2_value.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
+            dataGridView_ref.Rows[15].Cells[2].Value = tmp_controluser.Main_button_limit1_condition.Text + " " + tmp_controluser.Main_numericUpDown_limit1_value.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
+            dataGridView_ref.Rows[16].Cells[2].Value = tmp_controluser.Main_button_limit2_condition.Text + " " + tmp_controluser.Main_numericUpDown_limit2_value.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
             dataGridView_ref.Rows[17].Cells[2].Value = tmp_controluser.Main_numericUpDown_histeresis.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
             dataGridView_ref.Rows[18].Cells[2].Value = tmp_controluser.Main_numericUpDown_Deadzone.Value.ToString() + " " + tmp_controluser.GetDefaultUnits();
 

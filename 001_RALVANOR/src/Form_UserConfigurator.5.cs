@@ -115,7 +115,9 @@ namespace RALVANOR
             // The text box gets focus first because a selection in an unfocused box may not be
             // shown.
             tb_logs.Focus();
-            tb_logs.SelectAll();
+            // Select(0, TextLength) rather than SelectAll: Mono's SelectAll selects nothing the
+            // first time after text was appended.
+            tb_logs.Select(0, tb_logs.TextLength);
         }
 
         /*Скопировать в буффер обмена выделенный текст из RTB*/

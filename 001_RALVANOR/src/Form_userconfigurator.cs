@@ -360,13 +360,11 @@ namespace RALVANOR
         }
 
         /// <summary>
-        /// Applies the dark theme recursively. The outer loop walks this form's own Controls while
-        /// the recursion descends into myControl's children, so each recursive call re-walks every
-        /// top-level control of the form.
+        /// Applies the dark theme recursively to myControl's children and their children.
         /// </summary>
         public void UpdateColorControls(Control myControl)
         {
-            foreach (Control c in Controls)
+            foreach (Control c in myControl.Controls)
             {
                 // The form and the four sensor tabs are recoloured on every pass of the loop;
                 // repeating it changes nothing but costs time.
@@ -377,10 +375,7 @@ namespace RALVANOR
                 tab_Sens4.BackColor = _colorDark;
                 // Recursion runs before the type checks below, so children are themed before their
                 // parent control c is handled.
-                foreach (Control control in myControl.Controls)
-                {
-                    UpdateColorControls(control);
-                }
+                UpdateColorControls(c);
                 // Labels get a transparent background so they take on the dark colour of their
                 // container.
                 if (c is Label myLable)

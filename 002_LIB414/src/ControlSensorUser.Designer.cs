@@ -271,10 +271,10 @@ namespace LIB_414
         public System.Windows.Forms.NumericUpDown ADC_numericUpDown_Value_Hi;
         private System.Windows.Forms.Label label_limit1_value;
         public System.Windows.Forms.Button Main_button_limit1_condition;
-        private System.Windows.Forms.NumericUpDown Main_numericUpDown_limit1_value;
+        public System.Windows.Forms.NumericUpDown Main_numericUpDown_limit1_value;
         private System.Windows.Forms.Label label_limit2_value;
         public System.Windows.Forms.Button Main_button_limit2_condition;
-        private System.Windows.Forms.NumericUpDown Main_numericUpDown_limit2_value;
+        public System.Windows.Forms.NumericUpDown Main_numericUpDown_limit2_value;
         private System.Windows.Forms.Label label_histeresis;
         public System.Windows.Forms.NumericUpDown Main_numericUpDown_histeresis;
         private System.Windows.Forms.Label label_Deadzone;
