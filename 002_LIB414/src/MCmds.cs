@@ -424,7 +424,8 @@ namespace LIB_414
         public static bool PingDevice(Byte m_address)
         {
             // Uses m_address rather than Library.MODBUS_ADDRESS, so any address can be probed.
-            // Never returns false: a device that doesn't answer surfaces as an exception.
+            // A device that doesn't answer gives false, as the ping button and the address scan
+            // expect.
             try
             {
                 Library.hConnection.OpenPort();
@@ -434,9 +435,9 @@ namespace LIB_414
 
                 return true;
             }
-            catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
+            catch (TimeoutException) //нет ответа
             {
-                throw;
+                return false;
             } //catch
 
             finally

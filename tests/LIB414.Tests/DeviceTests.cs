@@ -161,12 +161,12 @@ namespace LIB414.Tests
         }
 
         [Fact]
-        public void NoAnswer_Throws_AndWaitInputRegGivesUp()
+        public void NoAnswer_PingIsFalse_ReadThrows_AndWaitInputRegGivesUp()
         {
             Library.MODBUS_ADDRESS = 7;
             try
             {
-                Assert.ThrowsAny<TimeoutException>(() => MCmds.PingDevice(7));
+                Assert.False(MCmds.PingDevice(7));
                 Utils.sInput inputs = new Utils.sInput();
                 Assert.ThrowsAny<TimeoutException>(() => MCmds.ReadInputValues(ref inputs));
             }
