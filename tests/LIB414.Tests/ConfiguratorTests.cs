@@ -160,5 +160,74 @@ namespace LIB414.Tests
             w.Click("toolStripButton_connect_Click");
             MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
         }
+        // Jobs 5, 10 and 19: the sensor tab, the date and the wireless keys written from their tabs.
+        [Fact]
+        public void TabWrites_ReachTheDevice_AndABadKeyIsRefused()
+        {
+            w.Click("toolStripButton_connect_Click");
+            try
+            {
+                MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "the connection");
+
+                ushort hysteresis = w.On(() =>
+                {
+                    w.Form.controlSensorUser1.Main_numericUpDown_histeresis.Value += 1;
+                    return w.Form.controlSensorUser1.GetValues().Hysteresis;
+                });
+                w.Click("button_sens1_write_Click");
+                MainWindow.WaitFor(() => Library.hHolds.UserSensors[0].Hysteresis == hysteresis, "the sensor 1 block read back");
+
+                w.On(() => w.Get<MaskedTextBox>("Device_maskedTextBox_datetime").Text = "01.02.2025 10:15");
+                w.Click("Device_button_write_date_Click");
+                MainWindow.WaitFor(() => Utils.ParseDate(Library.hInputs.Date_Current_SecMin, Library.hInputs.Date_Current_HourYear,
+                    Library.hInputs.Date_Current_MonDay).StartsWith("01.02.2025 10:1"), "the device clock set");
+
+                string key = "00112233445566778899AABBCCDDEEFF";
+                w.On(() => w.Get<TextBox>("tbNwkSkey").Text = key);
+                w.Click("btnRecordLora_Click");
+                MainWindow.WaitFor(() => Library.loraholds.NwkSKey == key, "the LoRa key read back");
+                w.On(() => w.Get<TextBox>("tbNwkSkey").Text = "ZZ12");
+                w.Click("btnRecordLora_Click");
+                MainWindow.WaitFor(() => w.On(() => w.Get<ToolStripStatusLabel>("label_status").Text).Contains("Lora"), "the refusal");
+                Assert.Equal(key, Library.loraholds.NwkSKey);
+            }
+            finally
+            {
+                w.Click("toolStripButton_connect_Click");
+                MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
+            }
+        }
+
+        // Job 6: a sensor chosen from the library becomes system sensor 1 on the device.
+        [Fact]
+        public void SelectSensor_WritesTheLibrarySensorToTheDevice()
+        {
+            Utils.sSensSystem before = new Utils.sSensSystem("before");
+            MCmds.ReadSensor(ref before, 1);
+            Library.listOfSensors[0] = new Utils.sSensSystem("CO") { Sens_RangeHi = 321, Sens_Discrete_Vol = 0xFF01 };
+            w.Click("toolStripButton_connect_Click");
+            try
+            {
+                MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "the connection");
+                w.On(() =>
+                {
+                    var select = new Form_SelectSensor(1);
+                    ((ListBox)typeof(Form_SelectSensor).GetField("listBox_sensors", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(select)).SelectedIndex = 0;
+                    typeof(Form_SelectSensor).GetMethod("button_select_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(select, new object[] { select, EventArgs.Empty });
+                    return 0;
+                });
+                MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "the write and re-read");
+            }
+            finally
+            {
+                w.Click("toolStripButton_connect_Click");
+                MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
+            }
+            Utils.sSensSystem after = new Utils.sSensSystem("after");
+            MCmds.ReadSensor(ref after, 1);
+            Assert.Equal(321, after.Sens_RangeHi);
+            MCmds.WriteSensor(ref before, 1);
+        }
     }
 }
