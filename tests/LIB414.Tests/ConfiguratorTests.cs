@@ -229,5 +229,38 @@ namespace LIB414.Tests
             Assert.Equal(321, after.Sens_RangeHi);
             MCmds.WriteSensor(ref before, 1);
         }
+
+        // Job 8: the library's templates edited and deleted in the template editor.
+        [Fact]
+        public void EditTemplates_SavesAndDeletesInTheLibraryFile()
+        {
+            Library.FILE_SENSOR_LIST = w.Library_file;
+            Library.listOfSensors = new System.Collections.Generic.List<Utils.sSensSystem> { new Utils.sSensSystem("CO") };
+            Utils.SaveSensorList();
+            w.On(() =>
+            {
+                var editor = new SensEdit_EditTemplates(w.Library_file);
+                editor.Show();
+                ListBox list = (ListBox)typeof(SensEdit_EditTemplates).GetField("listBox_templates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                ControlSensor sensor = (ControlSensor)typeof(SensEdit_EditTemplates).GetField("controlSensor1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                list.SelectedIndex = 0;
+                sensor.Main_numericUpDown_molar_massa.Value = 28;
+                typeof(SensEdit_EditTemplates).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { editor, EventArgs.Empty });
+                Assert.True(Utils.LoadSensorList());
+                Assert.Equal(28, Library.listOfSensors[0].Sens_MolarMassa);
+
+                Utils.AddSensor(new Utils.sSensSystem("H2S"));
+                editor.Close();
+                editor = new SensEdit_EditTemplates(w.Library_file);
+                editor.Show();
+                list = (ListBox)typeof(SensEdit_EditTemplates).GetField("listBox_templates", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                list.SelectedIndex = 1;
+                typeof(SensEdit_EditTemplates).GetMethod("button_delete_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { editor, EventArgs.Empty });
+                Assert.True(Utils.LoadSensorList());
+                editor.Close();
+                Assert.Equal(new[] { "CO" }, Library.listOfSensors.Select(x => x.Info_Name));
+                return 0;
+            });
+        }
     }
 }
