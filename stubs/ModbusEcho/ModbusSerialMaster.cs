@@ -19,14 +19,9 @@ namespace ModbusEcho.Device
     /// <summary>The slave answered with a Modbus exception (function code with bit 7 set).</summary>
     public class SlaveException : Exception
     {
-        public byte FunctionCode { get; }
-        public byte SlaveExceptionCode { get; }
-
         public SlaveException(byte function, byte code)
             : base($"Modbus slave exception {code} to function {function}")
         {
-            FunctionCode = function;
-            SlaveExceptionCode = code;
         }
     }
 
