@@ -291,9 +291,9 @@ namespace RALVANOR
             try
             {
                 string err = string.Empty;      //сбор ошибок
-                // Error1 and Error2 form one 32-bit word. Bit i selects entry i of
+                // Error1 (bits 0-15) and Error2 (bits 16-31) form one 32-bit word. Bit i selects entry i of
                 // listStatusDevice_SERVICE, so that list must hold at least 32 entries.
-                int err_value = Bits.ShortsToInteger(Passport.Inputs.Error1, Passport.Inputs.Error2);
+                int err_value = Bits.ShortsToInteger(Passport.Inputs.Error2, Passport.Inputs.Error1);
                 for (byte i = 0; i < 32; i++)
                 {
                     if ((Bits.getBit((uint)err_value, i) == 1))
@@ -304,7 +304,7 @@ namespace RALVANOR
 
                 // The second word covers the list entries from index 32 on, one bit per entry; bit
                 // 3 here names entry 35.
-                err_value = Bits.ShortsToInteger(Passport.Inputs.Error3, Passport.Inputs.Error4);
+                err_value = Bits.ShortsToInteger(Passport.Inputs.Error4, Passport.Inputs.Error3);
                 for (byte i = 0; i < LIB_414.Utils.listStatusDevice_SERVICE.Count - 32; i++)
                 {
                     if ((Bits.getBit((uint)err_value, i) == 1))
@@ -329,13 +329,13 @@ namespace RALVANOR
                 // 2537 shows as 25.37 and 65336 as -2.00.
                 dataGridView_inputs.Rows[9].Cells[1].Value = ((float)((short)Passport.Inputs.Temp1 / 100f)).ToString("N2");
                 dataGridView_inputs.Rows[10].Cells[1].Value = ((float)((short)Passport.Inputs.Temp2 / 100f)).ToString("N2");
-                // Pressure is a 32-bit value in thousandths of a kPa: 101325 shows as 101.325.
-                dataGridView_inputs.Rows[11].Cells[1].Value = ((float)((Bits.ShortsToInteger(Passport.Inputs.Pressure_Hi, Passport.Inputs.Pressure_Lo)) / 1000f)).ToString("N3");
-                dataGridView_inputs.Rows[12].Cells[1].Value = Passport.Inputs.Battery_percent;
+                // Pressure_Lo is in hundredths of a kPa: 10134 shows as 101.34.
+                dataGridView_inputs.Rows[11].Cells[1].Value = ((float)(Passport.Inputs.Pressure_Lo / 100.0)).ToString("N2");
                 // Divided by 1000 for display: 3300 shows as 3.300.
-                dataGridView_inputs.Rows[13].Cells[1].Value = ((float)(Passport.Inputs.V_Ref / 1000.0)).ToString("N3");
+                dataGridView_inputs.Rows[12].Cells[1].Value = ((float)(Passport.Inputs.V_Ref / 1000.0)).ToString("N3");
                 // Divided by 100 for display: 415 shows as 4.15.
-                dataGridView_inputs.Rows[14].Cells[1].Value = ((float)(Passport.Inputs.Battery_voltage / 100.0)).ToString("N2");
+                dataGridView_inputs.Rows[13].Cells[1].Value = ((float)(Passport.Inputs.Battery_voltage / 100.0)).ToString("N2");
+                dataGridView_inputs.Rows[14].Cells[1].Value = Passport.Inputs.Battery_percent;
 
                 // The shown value is raw * 10^e, where e is byte 0 of Sens_Discrete_Vol read as
                 // signed. Raw 125 with that byte at 0xFE (-2) shows 1.25. The unit comes from byte

@@ -13,7 +13,7 @@ namespace RALVANOR
 {
     public partial class Form_Settings : Form
     {
-        private List<sSensSystem> list_for_save;
+        private List<sSensSystem> list_for_save = new List<sSensSystem>();
         byte current_m_addr = 0;
 
         public Form_Settings()

@@ -400,8 +400,8 @@ namespace RALVANOR
             // and high, joined and shown as unsigned. The result looks like
             // "Passport_<serial>_dd-MM-yy_HH-mm".
             saveFileDialog.FileName = "Passport_" + ((uint)Bits.ShortsToInteger(Library.hHolds.Device_Serial_Lo, Library.hHolds.Device_Serial_Hi)).ToString() + "_" + DateTime.Now.ToString("dd-MM-yy_HH-mm");
-            saveFileDialog.ShowDialog();
-            // An empty name is rejected before the save is tried.
+            // Nothing is saved unless the dialog answers OK; an empty name is rejected before the save is tried.
+            if (saveFileDialog.ShowDialog() != DialogResult.OK) return;
             if (saveFileDialog.FileName == "")
             {
                 MessageBox.Show(this, "Не выбран файл для сохранения конфигурации");

@@ -365,6 +365,8 @@ namespace RALVANOR
                 toolStripButton_lang.Image = Properties.Resources.lang_eng;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("ru-RU");
                 pictureBox_banner.Image = Properties.Resources.banner;
+
+                ChangeFormLanguage("ru-RU");
             }
 
             DateTime linkerTimestamp = Program.GetLinkerTime(Assembly.GetExecutingAssembly(), null);
@@ -395,9 +397,9 @@ namespace RALVANOR
             // The firmware number is shown in hex with a dot after the first digit. Example: 0x215
             // gives "215" and then "2.15".
             drslt = MessageBox.Show("Вы действительно хотите запустить обновление внутреннего ПО? Текущая версия ПО: " + Library.hHolds.Device_Firmware.ToString("X").Insert(1, ".") + ". Загружаемая: " + parseFW(openFirmWare.SafeFileName), "Обновление внутреннего ПО", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-            // This compares the raw number, not its hex text. The extra warning appears only when
-            // the value is below 200 and the first answer was Yes.
-            if (Library.hHolds.Device_Firmware < 200)
+            // The word holds BCD digits (0x0235 is 2.35). The extra warning appears only when
+            // the version is below 2.00 and the first answer was Yes.
+            if (Library.hHolds.Device_Firmware < 0x200)
             {
                 if (drslt == DialogResult.Yes)
                     drslt = MessageBox.Show("Внимание! Данный метод подходит только для обновления версий 2.XX и старше. Продолжить?", "Обновление внутреннего ПО", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);

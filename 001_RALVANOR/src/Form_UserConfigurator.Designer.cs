@@ -512,7 +512,7 @@ namespace RALVANOR
             // 
             resources.ApplyResources(this.ImmobilityTimerNumeric, "ImmobilityTimerNumeric");
             this.ImmobilityTimerNumeric.Maximum = new decimal(new int[] {
-            65536,
+            65535,
             0,
             0,
             0});

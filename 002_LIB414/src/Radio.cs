@@ -12,5 +12,15 @@ namespace LIB_414.Radio
         public string OTAA_AppEUI;      // 1017-1020
         public string OTAA_AppSKey;     // 1021-1028 (OTAA AppKey)
         public string Dev_EUI;          // 1029-1032, только чтение
+
+        public sLoraHolds(byte n)
+        {
+            LoraMod = 0;
+            NwkSKey = string.Empty;
+            ABP_AppSKey = string.Empty;
+            OTAA_AppEUI = string.Empty;
+            OTAA_AppSKey = string.Empty;
+            Dev_EUI = string.Empty;
+        }
     }
 }

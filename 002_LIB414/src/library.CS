@@ -12,7 +12,7 @@ namespace LIB_414{
         
         public static sHolds hHolds = new sHolds(1);
         public static sInput hInputs;
-        public static Radio.sLoraHolds loraholds;
+        public static Radio.sLoraHolds loraholds = new Radio.sLoraHolds(1);
 
         public static sSensSystem Sens_forSave;
         public static List<sSensSystem> listOfSensors = new List<sSensSystem>();

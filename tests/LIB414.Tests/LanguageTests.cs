@@ -40,6 +40,7 @@ namespace LIB414.Tests
             }
             Assert.False(w.Form.Lang);
             Assert.Equal("English", w.On(() => w.Get<ToolStripButton>("toolStripButton_lang").Text));
+            Assert.Equal("Настройки", w.On(() => w.Get<ToolStripButton>("toolStripButton_settings").Text));
             Assert.Equal("Заводской номер", Label(0));
         }
     }
