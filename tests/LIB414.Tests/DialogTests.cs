@@ -108,6 +108,8 @@ namespace LIB414.Tests
                 ushort limit1 = p.Holds.UserSensors[0].Limit1, limit2 = p.Holds.UserSensors[1].Limit1;
                 p.Holds.UserSensors[0].Limit1 += 11;
                 p.Holds.UserSensors[1].Limit1 += 11;
+                p.Inputs.Error1 = 1; // bit 0 names the first entry, as in the main window
+                p.Inputs.V_Ref = 1248;
                 Utils.SavePassport(p, file);
 
                 Post(() => w.Click("toolStripButton_passport_load_Click"));
@@ -125,6 +127,9 @@ namespace LIB414.Tests
                 });
 
                 Assert.Equal("Данные конфигурации успешно записаны в прибор!", CloseMessageBox());
+                DataGridView inputs = F<DataGridView>(d, "dataGridView_inputs");
+                Assert.Equal(Utils.listStatusDevice_SERVICE[0] + '\n', w.On(() => inputs.Rows[3].Cells[1].Value));
+                Assert.Equal(1.248f.ToString("N3"), w.On(() => inputs.Rows[12].Cells[1].Value));
                 MainWindow.WaitFor(() => w.On(() => F<Button>(d, "button_cancel").Enabled), "the import to end");
                 w.On(() => { Call(d, "button_cancel_Click"); return 0; });
                 Assert.Equal(Form_UserConfigurator.ActionCode.READ_CONFIG, w.Form.BW_ACTION);
