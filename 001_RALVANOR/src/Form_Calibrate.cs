@@ -416,15 +416,25 @@ namespace RALVANOR
                 Library.CALIB_LIM_DISABLE = chCalibLimDiasble.Checked;
 
                 // The entered value is scaled back to device units and cast to ushort, which drops
-                // any fraction. For example, 12.34 with koeff1 = 10 becomes 123. Empty text makes
-                // decimal.Parse throw, and a result outside 0..65535 makes the cast throw.
-                Library.CALIB_PPB_EC1 = (ushort)(decimal.Parse(Calib_tb_EC1.Text) * koeff1);
+                // any fraction. For example, 12.34 with koeff1 = 10 becomes 123. Text that is no
+                // number, or a result outside 0..65535, is refused with a message and the window is
+                // unlocked again.
+                try
+                {
+                    Library.CALIB_PPB_EC1 = (ushort)(decimal.Parse(Calib_tb_EC1.Text) * koeff1);
 
-                Library.CALIB_PPB_EC2 = (ushort)(decimal.Parse(Calib_tb_EC2.Text) * koeff2);
+                    Library.CALIB_PPB_EC2 = (ushort)(decimal.Parse(Calib_tb_EC2.Text) * koeff2);
 
-                Library.CALIB_PPB_O2 = (ushort)(decimal.Parse(Calib_tb_O2.Text) * koeff3);
+                    Library.CALIB_PPB_O2 = (ushort)(decimal.Parse(Calib_tb_O2.Text) * koeff3);
 
-                Library.CALIB_PPB_IRTK = (ushort)(decimal.Parse(Calib_tb_IRTK.Text) * koeff4);
+                    Library.CALIB_PPB_IRTK = (ushort)(decimal.Parse(Calib_tb_IRTK.Text) * koeff4);
+                }
+                catch (Exception exc)
+                {
+                    lockUI(false);
+                    MessageBox.Show(this, "Некорректное значение концентрации. " + exc.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 
                 // The mode is set last, after every value above has been written.
                 Program.form_Configurator.BW_ACTION = Form_UserConfigurator.ActionCode.CALIBRATING_RANGE;
@@ -447,9 +457,9 @@ namespace RALVANOR
             // sel becomes true only when every sensor not blocked by its Device_SecretParam bit is
             // already checked. In that case everything is cleared; otherwise everything is
             // checked.
-            bool sel = false;
+            bool sel = true;
 
-            if (!Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 6))) sel = checkBox_EC1.Checked;
+            if (!Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 6))) sel &= checkBox_EC1.Checked;
             if (!Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 7))) sel &= checkBox_EC2.Checked;
             if (!Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 8))) sel &= checkBox_O2.Checked;
             if (!Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 9))) sel &= checkBox_IRTK.Checked;

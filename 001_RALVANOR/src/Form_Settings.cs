@@ -13,7 +13,7 @@ namespace RALVANOR
 {
     public partial class Form_Settings : Form
     {
-        private List<sSensSystem> list_for_save = new List<sSensSystem>();
+        private List<sSensSystem> list_for_save = Library.listOfSensors;
         byte current_m_addr = 0;
 
         public Form_Settings()
@@ -32,12 +32,12 @@ namespace RALVANOR
                 return false;
             if(!File.Exists(filename))
                 return false;
-            list_for_save = new List<sSensSystem>();
             try
             {
                 using (FileStream fs = File.OpenRead(filename))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new Utils.SafeBinder();
                     list_for_save = (List<sSensSystem>)formatter.Deserialize(fs);
                     listView_lib_content.Items.Clear();
                     for (int i = 0; i<list_for_save.Count; i++)
@@ -70,6 +70,7 @@ namespace RALVANOR
             Program.SaveComSettings(Library.hComSettings);
             Utils.CreateConnection(Library.hComSettings);
             RALVANOR.Properties.Settings.Default.LIB_PATH = textBox_lib_path.Text;
+            Library.FILE_SENSOR_LIST = textBox_lib_path.Text;
             Library.listOfSensors = list_for_save;
             RALVANOR.Properties.Settings.Default.Save();
         }
@@ -148,8 +149,8 @@ namespace RALVANOR
             if (fdlg.ShowDialog() == DialogResult.OK)
             {
                 path = fdlg.FileName;
-                textBox_lib_path.Text = path;
-                getLibraryContent(path);
+                if (getLibraryContent(path))
+                    textBox_lib_path.Text = path;
             }
         }
 

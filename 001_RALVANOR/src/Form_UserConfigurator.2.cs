@@ -166,7 +166,7 @@ namespace RALVANOR
                         for (byte i = 0; i < LIB_414.Utils.listStatusDevice_USER.Count; i++)
                         {
                             if ((ERRORS & (1L << i)) != 0x00L)
-                                err_list += LIB_414.Utils.listStatusDevice_SERVICE.ElementAt(i) + Environment.NewLine;
+                                err_list += LIB_414.Utils.listStatusDevice_USER.ElementAt(i) + Environment.NewLine;
                         }
                     }
                     if (err_list == String.Empty) err_list = "Нет ошибок";

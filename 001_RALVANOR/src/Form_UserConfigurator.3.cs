@@ -181,19 +181,20 @@ namespace RALVANOR
                         case ActionCode.WRITE_Lora_Params:
                             {
                                 int LoraMode = 0;
-                                // Only the combo index is read through Invoke. The four text boxes
-                                // below are read directly from this worker thread.
+                                // The combo index and the four text boxes are read on the UI
+                                // thread through Invoke.
                                 this.cbWirelessMod.Invoke(new MethodInvoker(() => LoraMode = cbWirelessMod.SelectedIndex));
                                 // The dashes shown in the UI are removed so that only the hex
                                 // digits are passed to WriteLoraParams. For example, "01-02-03"
                                 // becomes "010203".
-                                string[] Attribs = new string[]
+                                string[] Attribs = null;
+                                this.cbWirelessMod.Invoke(new MethodInvoker(() => Attribs = new string[]
                                 {
                                     tbNwkSkey.Text.Replace("-", string.Empty),
                                     tbABPAppSkey.Text.Replace("-", string.Empty),
                                     tbOTAAAppEUI.Text.Replace("-", string.Empty),
                                     tbOTAAAppSkey.Text.Replace("-", string.Empty),
-                                };
+                                }));
                                 try
                                 {
                                     MCmds.WriteLoraParams(LoraMode, Attribs);
@@ -337,11 +338,10 @@ namespace RALVANOR
                                 catch (Exception)
                                 {
                                     // If a range write fails, BW_ACTION is switched to
-                                    // CALIBRATING_OPEN, but execution still falls through to the
-                                    // start code. The polling loop then sees the changed action on
-                                    // its first pass and sends the cancel code.
+                                    // CALIBRATING_OPEN and no start code is sent.
                                     backgroundWorker.ReportProgress(11);   //контроль прерван  CALIBRATING_CANCEL
                                     BW_ACTION = ActionCode.CALIBRATING_OPEN;
+                                    break;
                                 }
 
                                 //запись кода CODE_START_NULLING
@@ -543,6 +543,7 @@ namespace RALVANOR
                                 {
                                     backgroundWorker.ReportProgress(16);   //контроль прерван  CALIBRATING_CANCEL
                                     BW_ACTION = ActionCode.CALIBRATING_OPEN;
+                                    break;
                                 }
 
                                 //запись кода CODE_START_SPAN

@@ -72,8 +72,8 @@ namespace LIB_414
         }
         public static byte getBit_fromLong(long number, byte position)
         {
-            uint mask = (uint)1 << position;
-            return (byte)((number & mask) >> position);
+            ulong mask = (ulong)1 << position;
+            return (byte)(((ulong)number & mask) >> position);
         }
         public static uint setBit(uint number, byte position, byte bitToBePlaced)
         {

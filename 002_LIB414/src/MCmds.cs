@@ -973,6 +973,11 @@ namespace LIB_414
             {
                 throw;
             } //catch
+
+            finally
+            {
+                Library.hConnection.ClosePort();
+            } //finally
         } //WriteUserSens
 
 

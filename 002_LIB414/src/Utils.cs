@@ -655,7 +655,7 @@ namespace LIB_414
         }
 
         // Разрешённые типы при чтении файлов сенсоров и паспортов
-        private sealed class SafeBinder : SerializationBinder
+        public sealed class SafeBinder : SerializationBinder
         {
             /// <summary>
             /// Info_Picture is stored as whatever Image subclass it holds, and only Bitmap is
@@ -959,9 +959,9 @@ public static List<string> listErrorsOnStart = new List<string>
         public static ushort GetID_fromSerial(int serial)
         {
             if (serial < 1000)
-                new Exception("Некорректный серийный номер");
+                throw new Exception("Некорректный серийный номер");
             // Takes the last two decimal digits: 1234 gives 34, and 1200 gives 00, which becomes
-            // 100. A single-digit value makes Substring throw.
+            // 100.
             ushort dev_ID = ushort.Parse(serial.ToString().Substring(serial.ToString().Length - 2, 2));
             if (dev_ID == 0) dev_ID = 100;
             return dev_ID;
@@ -1070,12 +1070,6 @@ public static List<string> listErrorsOnStart = new List<string>
         {
             try
             {
-                // Loading a passport empties the sensor library as a side effect. The list stays
-                // empty whether the file then loads or throws.
-                if (Library.listOfSensors != null)
-                {
-                    Library.listOfSensors.Clear();
-                }
                 using (FileStream fs = System.IO.File.OpenRead(filename))
                 {
                     BinaryFormatter formatter = new BinaryFormatter();

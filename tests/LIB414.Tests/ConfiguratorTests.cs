@@ -107,6 +107,12 @@ namespace LIB414.Tests
             {
                 w.On(() => { w.Form.CreateInputTable(); return 0; });
                 int userRows = w.On(() => w.Get<DataGridView>("dataGridView1").Rows.Count);
+                // The user layout names a device error by its code alone.
+                Utils.sInput inputs = Library.hInputs;
+                Library.hInputs = new Utils.sInput { Error1 = 1 };
+                w.On(() => { w.Form.UpdateInputs(); return 0; });
+                Library.hInputs = inputs;
+                Assert.Equal(Utils.listStatusDevice_USER[0] + Environment.NewLine, Cell(4));
                 Program.SERVICE_MODE = true;
                 w.On(() => { w.Form.CreateInputTable(); return 0; });
                 Assert.True(w.On(() => w.Get<DataGridView>("dataGridView1").Rows.Count) > userRows);

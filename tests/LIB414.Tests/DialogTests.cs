@@ -10,8 +10,9 @@ using Xunit;
 
 namespace LIB414.Tests
 {
-    // Configurator jobs 12, 16 and 7: the calibration window, the passport import and the system
-    // settings dialog, opened and pressed the way their handlers do it, against the device stand-in.
+    // Configurator jobs 12, 16, 7 and 2: the calibration window, the passport import, the system
+    // settings dialog and the port dialog, opened and pressed the way their handlers do it, against
+    // the device stand-in.
     [Collection("Library state")]
     public class DialogTests
     {
@@ -86,6 +87,13 @@ namespace LIB414.Tests
                 Assert.Equal("Калибровки нуля успешно завершена", w.On(() => c.label_banner.Text));
                 Assert.False(w.On(() => F<CheckBox>(c, "checkBox_EC1").Checked));
 
+                // A span with a reference box left empty is refused, and the window stays usable.
+                w.On(() => { F<CheckBox>(c, "checkBox_EC1").Checked = true; F<TextBox>(c, "Calib_tb_EC2").Text = ""; return 0; });
+                Post(() => Call(c, "button_fix_range_Click"));
+                Assert.StartsWith("Некорректное значение концентрации", CloseMessageBox());
+                Assert.True(w.On(() => F<Button>(c, "button_fix_range").Enabled));
+                Assert.Equal(Form_UserConfigurator.ActionCode.CALIBRATING_OPEN, w.Form.BW_ACTION);
+
                 w.On(() => { c.Close(); return 0; });
                 MainWindow.WaitFor(() => w.Form.BW_ACTION == Form_UserConfigurator.ActionCode.READ_INPUT, "reading the inputs again");
             }
@@ -130,6 +138,9 @@ namespace LIB414.Tests
                 DataGridView inputs = F<DataGridView>(d, "dataGridView_inputs");
                 Assert.Equal(Utils.listStatusDevice_SERVICE[0] + '\n', w.On(() => inputs.Rows[3].Cells[1].Value));
                 Assert.Equal(1.248f.ToString("N3"), w.On(() => inputs.Rows[12].Cells[1].Value));
+                // The user column shows the user threshold.
+                string userLimit = w.On(() => { var u = new ControlSensorUser(); u.SetValues(p.Holds.UserSensors[0], p.Sensor_EC1, false); return " " + u.Main_numericUpDown_limit1_value.Value + " "; });
+                Assert.Contains(userLimit, w.On(() => (string)F<DataGridView>(d, "dataGridView_EC1").Rows[15].Cells[2].Value));
                 MainWindow.WaitFor(() => w.On(() => F<Button>(d, "button_cancel").Enabled), "the import to end");
                 w.On(() => { Call(d, "button_cancel_Click"); return 0; });
                 Assert.Equal(Form_UserConfigurator.ActionCode.READ_CONFIG, w.Form.BW_ACTION);
@@ -140,8 +151,29 @@ namespace LIB414.Tests
             finally
             {
                 Finish();
-                Utils.LoadSensorList(); // loading a passport empties the sensor library
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void PortDialog_SaveKeepsTheLibrary_WhenTheChosenFileIsUnreadable()
+        {
+            string unreadable = Path.GetTempFileName();
+            Library.listOfSensors = new System.Collections.Generic.List<Utils.sSensSystem> { new Utils.sSensSystem("CO") };
+            Utils.SaveSensorList();
+            try
+            {
+                Form_Settings d = w.On(() => { var s = new Form_Settings(); s.Show(); return s; });
+                Post(() => Call(d, "getLibraryContent", unreadable));
+                Assert.StartsWith("Невозможно извлечь библиотеку сенсоров", CloseMessageBox());
+                w.On(() => { Call(d, "button_save_Click"); return 0; });
+                Assert.True(w.On(() => d.IsDisposed));
+                Assert.Equal(new[] { "CO" }, Library.listOfSensors.Select(x => x.Info_Name));
+                Assert.Equal(w.Library_file, RALVANOR.Properties.Settings.Default.LIB_PATH);
+            }
+            finally
+            {
+                File.Delete(unreadable);
             }
         }
 

@@ -24,6 +24,9 @@ namespace LIB414.Tests
             Assert.Equal((ushort)0x1234, Bits.BytesToShort(0x12, 0x34));
             Assert.Equal(1, Bits.getBit(0x8u, 3));
             Assert.Equal(0, Bits.getBit(0x8u, 2));
+            // A long's bits 32-63 are read where they stand, not 32 places lower.
+            Assert.Equal(1, Bits.getBit_fromLong(1L << 40, 40));
+            Assert.Equal(0, Bits.getBit_fromLong(1L << 40, 8));
         }
 
         [Fact]
@@ -129,8 +132,10 @@ namespace LIB414.Tests
                 Library.hHolds = new Utils.sHolds(1) { Device_Firmware = 0x0210 };
                 Library.hInputs = new Utils.sInput { Temp1 = 2345 };
                 Library.Sens1_ElHim1 = new Utils.sSensSystem("EC1") { Info_Picture = new Bitmap(4, 3), Sens_RangeHi = 500 };
+                Library.listOfSensors = new List<Utils.sSensSystem> { new Utils.sSensSystem("CO") };
                 Utils.SavePassport(Utils.GetPassport(), file);
                 Utils.sPassport loaded = Utils.LoadPassport(file);
+                Assert.Single(Library.listOfSensors); // the sensor library is not touched
                 Assert.Equal(0x0210, loaded.Holds.Device_Firmware);
                 Assert.Equal(2345, loaded.Inputs.Temp1);
                 Assert.Equal(500, loaded.Sensor_EC1.Sens_RangeHi);
