@@ -166,6 +166,14 @@ namespace LIB414.Tests
             w.Click("toolStripButton_connect_Click");
             MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
         }
+        // Job 22: the dark theme button reaches the labels inside the tabs.
+        [Fact]
+        public void DarkTheme_ReachesNestedControls()
+        {
+            w.Click("toolStripButton1_Click_1");
+            Assert.Equal(System.Drawing.Color.Transparent, w.On(() => w.Get<Label>("label18").BackColor));
+        }
+
         // Jobs 5, 10 and 19: the sensor tab, the date and the wireless keys written from their tabs.
         [Fact]
         public void TabWrites_ReachTheDevice_AndABadKeyIsRefused()

@@ -10,8 +10,8 @@ using Xunit;
 
 namespace LIB414.Tests
 {
-    // Configurator jobs 12, 16, 7 and 2: the calibration window, the passport import, the system
-    // settings dialog and the port dialog, opened and pressed the way their handlers do it, against
+    // Configurator jobs 12, 16, 7, 2 and 15: the calibration window, the passport import, the system
+    // settings dialog, the port dialog and the passport save, opened and pressed the way their handlers do it, against
     // the device stand-in.
     [Collection("Library state")]
     public class DialogTests
@@ -41,12 +41,19 @@ namespace LIB414.Tests
             return f;
         }
 
-        // Mono's MessageBox is a form: its text is read and it is closed as the user's OK would.
-        private string CloseMessageBox()
+        // Mono's MessageBox is a form: its text is read and it is closed as the user's OK would, or
+        // answered with the button of that text.
+        private string CloseMessageBox(string button = null)
         {
             Form box = null;
             MainWindow.WaitFor(() => (box = w.On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null, "a message box");
-            return w.On(() => { box.Close(); return F<string>(box, "msgbox_text"); });
+            return w.On(() =>
+            {
+                string text = F<string>(box, "msgbox_text");
+                if (button == null) box.Close();
+                else Find<Button>(box, b => b.Text.Replace("&", "") == button).PerformClick();
+                return text;
+            });
         }
 
         private void Connect()
@@ -174,6 +181,70 @@ namespace LIB414.Tests
             finally
             {
                 File.Delete(unreadable);
+            }
+        }
+
+        // Mono's file dialog is a form: it is found by its title, and its controls by type and text.
+        private Form SaveDialog()
+        {
+            Form dialog = null;
+            MainWindow.WaitFor(() => (dialog = w.On(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Сохранить конфигурацию ПГ-414"))) != null, "the save dialog");
+            return dialog;
+        }
+
+        private static T Find<T>(Control parent, Func<T, bool> which) where T : Control =>
+            parent.Controls.OfType<T>().Where(which).Concat(parent.Controls.Cast<Control>().Select(c => Find(c, which)).Where(c => c != null)).FirstOrDefault();
+
+        [Fact]
+        public void PassportSave_WritesOnlyWhenTheDialogAnswersOk()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "passport_" + Guid.NewGuid().ToString("N") + ".psp");
+            string[] before = Directory.GetFiles(Environment.CurrentDirectory, "Passport_*");
+            Library.hHolds.Device_Firmware = 0x0213;
+            try
+            {
+                Post(() => w.Click("toolStripMenuItem_passport_save_Click"));
+                Form dialog = SaveDialog();
+                w.On(() => { Find<Button>(dialog, b => b.Text.Contains("Cancel")).PerformClick(); return 0; });
+                MainWindow.WaitFor(() => !w.On(() => dialog.Visible), "the dialog to close");
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal(before, Directory.GetFiles(Environment.CurrentDirectory, "Passport_*"));
+
+                Post(() => w.Click("toolStripMenuItem_passport_save_Click"));
+                dialog = SaveDialog();
+                w.On(() =>
+                {
+                    Find<ComboBox>(dialog, c => c.Text.StartsWith("Passport_")).Text = file;
+                    Find<Button>(dialog, b => b.Text.Contains("Save")).PerformClick();
+                    return 0;
+                });
+                MainWindow.WaitFor(() => File.Exists(file), "the passport file");
+                MainWindow.WaitFor(() => !w.On(() => dialog.Visible), "the dialog to close");
+                Assert.Equal(0x0213, Utils.LoadPassport(file).Holds.Device_Firmware);
+            }
+            finally
+            {
+                Finish();
+                File.Delete(file);
+            }
+        }
+
+        // Job 20: a firmware word below 2.00 (BCD) gets the warning before the loader is started.
+        [Fact]
+        public void FirmwareUpdate_WarnsBelowVersion2()
+        {
+            ushort firmware = Library.hHolds.Device_Firmware;
+            Library.hHolds.Device_Firmware = 0x0150;
+            try
+            {
+                Post(() => Call(w.Form, "openFirmWare_FileOk", w.Form, new CancelEventArgs()));
+                Assert.StartsWith("Вы действительно хотите запустить обновление", CloseMessageBox("Yes"));
+                Assert.StartsWith("Внимание! Данный метод подходит только для обновления версий 2.XX", CloseMessageBox("No"));
+            }
+            finally
+            {
+                Library.hHolds.Device_Firmware = firmware;
+                Finish();
             }
         }
 
