@@ -34,7 +34,7 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = Bits.IntegerToShorts(CalibValue)[1];
+                aReadedRegs[0] = CalibValue;
 
                 ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, (ushort)(9 + SensorNum), aReadedRegs);
                 Library.hConnection.ClosePort();
@@ -80,15 +80,15 @@ namespace LIB_414
                     switch (TimeType)
                     {
                         case 0:
-                            WriteCodeToDevice(8, 17721);
+                            WriteCodeToDevice(8, (ushort)Utils.Codes.CODE_WRITE_MAIN_TIME);
                             break;
 
                         case 1:
-                            WriteCodeToDevice(8, 62556);
+                            WriteCodeToDevice(8, (ushort)Utils.Codes.CODE_WRITE_VERIFY_TIME);
                             break;
 
                         case 2:
-                            WriteCodeToDevice(8, 23263);
+                            WriteCodeToDevice(8, (ushort)Utils.Codes.CODE_WRITE_BUILD_TIME);
                             break;
 
                         default:
@@ -125,9 +125,9 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = 0x5677;
+                aReadedRegs[0] = (ushort)Utils.Codes.CODE_HARD_RESET;
 
-                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, (ushort)8, aReadedRegs);
+                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, 8, aReadedRegs);
                 Library.hConnection.ClosePort();
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
@@ -157,14 +157,14 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = 0xC845;
+                aReadedRegs[0] = (ushort)Utils.Codes.CODE_TABLE_SENSOR_UNLOCK;
 
-                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, (ushort)8, aReadedRegs);
+                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, 8, aReadedRegs);
 
                 Library.hConnection.ClosePort();
                 
                 //Проверить регистр готовности для системного сенсора
-                return WaitInputReg(0, 0x73C5, 10, 50);
+                return WaitInputReg(0, (ushort)Utils.Codes.STATUS_TABLE_SENSOR_UNLOCKED, 10, 50);
                 
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
@@ -193,14 +193,14 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = 0x548C;
+                aReadedRegs[0] = (ushort)Utils.Codes.CODE_TABLE_SENSOR_LOCK;
 
-                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, (ushort)8, aReadedRegs);
+                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, 8, aReadedRegs);
 
                 //Проверить регистр готовности для системного сенсора
                 Library.hConnection.ClosePort();
 
-                return WaitInputReg(0, 0x53DD, 10, 50);
+                return WaitInputReg(0, (ushort)Utils.Codes.STATUS_TABLE_SENSOR_LOCKED, 10, 50);
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
             {
@@ -234,14 +234,14 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = 0xD305;
+                aReadedRegs[0] = (ushort)Utils.Codes.CODE_TABLE_HOLD_UNLOCK;
 
-                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, (ushort)8, aReadedRegs);
+                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, 8, aReadedRegs);
 
                 Library.hConnection.ClosePort();
 
                 //Проверить регистр готовности
-                return WaitInputReg(0, 0x6281, 10, 50);
+                return WaitInputReg(0, (ushort)Utils.Codes.STATUS_TABLE_HOLD_UNLOCKED, 10, 50);
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
             {
@@ -269,14 +269,14 @@ namespace LIB_414
 
                 aReadedRegs = new UInt16[1];
 
-                aReadedRegs[0] = 0xF2C6;
+                aReadedRegs[0] = (ushort)Utils.Codes.CODE_TABLE_HOLD_LOCK;
 
-                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, (ushort)8, aReadedRegs);
+                ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, 8, aReadedRegs);
 
                 //Проверить регистр готовности
                 Library.hConnection.ClosePort();
 
-                return WaitInputReg(0, 0x4FC6, 10, 50);
+                return WaitInputReg(0, (ushort)Utils.Codes.STATUS_TABLE_HOLD_LOCKED, 10, 50);
                 
             }
             catch (Exception) //Если возникла ошибка подключения - "выбрасываем" исключение...
@@ -389,14 +389,14 @@ namespace LIB_414
 
                     aReadedRegs[0] = param_on_off;
 
-                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, (ushort)7, aReadedRegs);
+                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, 7, aReadedRegs);
 
                     aReadedRegs = new UInt16[2];
 
                     aReadedRegs[0] = param_on_off2;
                     aReadedRegs[1] = param_on_off3;
                     
-                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, (ushort)76, aReadedRegs);
+                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port,Library.MODBUS_ADDRESS, 76, aReadedRegs);
 
                     Library.hConnection.ClosePort();
                     LockHoldTable();
@@ -898,7 +898,6 @@ namespace LIB_414
                     
                     Library.hConnection.ClosePort();
 
-                    aReadedRegs = new ushort[36];
                     aReadedRegs = writeArray.Skip(100).ToArray();
                     Library.hConnection.OpenPort();
 
@@ -959,7 +958,7 @@ namespace LIB_414
                     aReadedRegs[14] = Holds.UserSensors[Sens_Num - 1].Coeff_LEL;
 
                     Library.hConnection.OpenPort();
-                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, (ushort)startindex, aReadedRegs);
+                    ModbusEcho.Modbus.WriteRegisters(Library.hConnection.Port, Library.MODBUS_ADDRESS, startindex, aReadedRegs);
 
                     Library.hConnection.ClosePort();
 
@@ -1097,7 +1096,7 @@ namespace LIB_414
             {
                 Library.hConnection.ClosePort();
             } //finally
-        } //WriteCodedToDevice
+        } //WriteCodeToDevice
         
         
 

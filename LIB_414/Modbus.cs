@@ -45,7 +45,7 @@ namespace ModbusEcho
                     mb.Transport.Retries = AttemptsModbus;
                     ret = mb.ReadInputRegisters(slaveAddress, startAddress, numRegisters);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Rethrow keeps the original stack trace, so timeouts and slave exceptions
                     // reach the caller unchanged.
@@ -69,7 +69,7 @@ namespace ModbusEcho
                     mb.Transport.Retries = AttemptsModbus;
                     ret = mb.ReadHoldingRegisters(slaveAddress, startAddress, numRegisters);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     throw;
                 }

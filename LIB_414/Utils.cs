@@ -857,8 +857,7 @@ public static List<string> listErrorsOnStart = new List<string>
             int curr_stop = 0;
             // "1", "2" and "1.5" map to StopBits One, Two and OnePointFive (1, 2, 3). Any other
             // text gives None, which the SerialPort setter rejects, so the connection fails.
-            string curr_stopbits = hComSettings.sSbits;
-            switch (curr_stopbits)
+            switch (hComSettings.sSbits)
             {
                 case "1":
                     curr_stop = 1;
@@ -1032,7 +1031,7 @@ public static List<string> listErrorsOnStart = new List<string>
                 // are replaced at once. Struct assignment copies only the array references inside
                 // sHolds and sSensSystem. The arrays are not duplicated here, so the passport and
                 // the Library values share them. ExportDate is the moment this call runs.
-                sPassport _passport = new sPassport(1)
+                return new sPassport(1)
                 {
                     Inputs = Library.hInputs,
                     Holds = Library.hHolds,
@@ -1042,7 +1041,6 @@ public static List<string> listErrorsOnStart = new List<string>
                     Sensor_O2 = Library.Sens3_O2,
                     Sensor_IRTC = Library.Sens4_IRTK
                 };
-                return _passport;
             }
             catch (Exception)
             {
