@@ -24,18 +24,18 @@ namespace RALVANOR
             }
 
             //Ждем перехода в режим чтения входов, затем открываем калибровку
-            Task<bool> wait5sec = new Task<bool>(() =>
+            Task<bool> waitReadInput = new Task<bool>(() =>
                 {
                     // The wait is at most about 500 + 10 × 150 = 2000 ms. On timeout the mode is
                     // forced to READ_INPUT and then moved to CALIBRATING_OPEN anyway, so the task
                     // always reports true.
-                    byte waitDelay = 10;
+                    byte triesLeft = 10;
                     Thread.Sleep(500);
                     while (Program.form_Configurator.BW_ACTION != Form_UserConfigurator.ActionCode.READ_INPUT)
                     {
                         Thread.Sleep(150);
-                        waitDelay--;
-                        if (waitDelay < 1)
+                        triesLeft--;
+                        if (triesLeft < 1)
                         {
                             Program.form_Configurator.BW_ACTION = Form_UserConfigurator.ActionCode.READ_INPUT; 
                             break;
@@ -44,10 +44,10 @@ namespace RALVANOR
                     Program.form_Configurator.BW_ACTION = Form_UserConfigurator.ActionCode.CALIBRATING_OPEN;
                     return true;
                 });
-            wait5sec.Start();
+            waitReadInput.Start();
             // Reading Result blocks the constructor on the UI thread until the task above
             // finishes.
-            if (!wait5sec.Result)
+            if (!waitReadInput.Result)
             {
                 MessageBox.Show(this, "Невозможно войти в режим калибровки");
                 Close();
@@ -301,7 +301,7 @@ namespace RALVANOR
                 ADC_textBox_EC2.Text = ((short)Library.hInputs.EC2_ADC).ToString();
                 ADC_textBox_O2.Text = ((short)Library.hInputs.O2_ADC).ToString();
                 // For sensor type 3 a fixed label is shown instead of the Pell_ADC reading.
-                if (Library.Sens4_IRTK.Sens_Type == 3)
+                if (Library.Sens4_IRTK.Sens_Type == (ushort)Utils.eSensorType.Мипекс)
                 {
                     ADC_textBox_IRTK.Text = "MIPEX";
                 }

@@ -649,8 +649,8 @@ namespace RALVANOR
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.Name = "Form_PassportImport";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_PassportExport_FormClosing);
-            this.Shown += new System.EventHandler(this.Form_PassportExport_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_PassportImport_FormClosing);
+            this.Shown += new System.EventHandler(this.Form_PassportImport_Shown);
             this.tabControl1.ResumeLayout(false);
             this.tabPage_System_1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_EC1)).EndInit();

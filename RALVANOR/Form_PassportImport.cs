@@ -327,8 +327,8 @@ namespace RALVANOR
                 dataGridView_inputs.Rows[8].Cells[1].Value = Passport.Inputs.Operating_TimeHours;
                 // Temperatures are in hundredths of a degree and are read as signed 16-bit, so
                 // 2537 shows as 25.37 and 65336 as -2.00.
-                dataGridView_inputs.Rows[9].Cells[1].Value = ((float)((short)Passport.Inputs.Temp1 / 100f)).ToString("N2");
-                dataGridView_inputs.Rows[10].Cells[1].Value = ((float)((short)Passport.Inputs.Temp2 / 100f)).ToString("N2");
+                dataGridView_inputs.Rows[9].Cells[1].Value = ((short)Passport.Inputs.Temp1 / 100f).ToString("N2");
+                dataGridView_inputs.Rows[10].Cells[1].Value = ((short)Passport.Inputs.Temp2 / 100f).ToString("N2");
                 // Pressure_Lo is in hundredths of a kPa: 10134 shows as 101.34.
                 dataGridView_inputs.Rows[11].Cells[1].Value = ((float)(Passport.Inputs.Pressure_Lo / 100.0)).ToString("N2");
                 // Divided by 1000 for display: 3300 shows as 3.300.
@@ -621,12 +621,12 @@ namespace RALVANOR
             Close();
         }
 
-        private void Form_PassportExport_Shown(object sender, EventArgs e)   //___________________________при отображении формы очищаем форму
+        private void Form_PassportImport_Shown(object sender, EventArgs e)   //___________________________при отображении формы очищаем форму
         {
             clearForm();
         }
 
-        private void Form_PassportExport_FormClosing(object sender, FormClosingEventArgs e) //____________при закрытии формы
+        private void Form_PassportImport_FormClosing(object sender, FormClosingEventArgs e) //____________при закрытии формы
         {
             Program.form_Configurator.BW_ACTION = Form_UserConfigurator.ActionCode.READ_CONFIG;
         }
@@ -636,16 +636,12 @@ namespace RALVANOR
         #region сервисные функции
         private void btn_BuildDate_Click(object sender, EventArgs e)
         {
-            string my_format = "dd.MM.yyyy HH:mm";
-            DateTime today = DateTime.Now;       // Save today's date.
-            mTb_BuildDate.Text = today.ToString(format: my_format);
+            mTb_BuildDate.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm");
         }
 
         private void btn_CurrentDate_Click(object sender, EventArgs e)
         {
-            string my_format = "dd.MM.yyyy HH:mm";
-            DateTime today = DateTime.Now;       // Save today's date.
-            mTb_CurrentDate.Text = today.ToString(format: my_format);
+            mTb_CurrentDate.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm");
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace RALVANOR
             InitializeComponent();
             Utils.ReScanPorts(ref comboBox_port_name);
             comboBox_port_name.SelectedItem = Library.hComSettings.sName;
-            textBox_lib_path.Text = (string)RALVANOR.Properties.Settings.Default.LIB_PATH;
+            textBox_lib_path.Text = RALVANOR.Properties.Settings.Default.LIB_PATH;
             numericUpDown_port_address.Value = Library.hComSettings.iAddress;
             getLibraryContent(Library.FILE_SENSOR_LIST);
         }
@@ -190,7 +190,7 @@ namespace RALVANOR
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBar_scan.Value = (int)((float)current_m_addr / 255f * 100f);
-            if (int.Parse(e.ProgressPercentage.ToString()) > 0)
+            if (e.ProgressPercentage > 0)
             {
                 byte found_addr = (byte)e.UserState;
                 MessageBox.Show(this, "Устройство c адресом " + found_addr.ToString() + " найдено.", "Успешно", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -25,7 +25,7 @@ namespace RALVANOR
             // the worker.
             switch ((StatusCode)e.ProgressPercentage)
             {
-                case Form_UserConfigurator.StatusCode.Disconnected:
+                case StatusCode.Disconnected:
                     break;
 
                 case StatusCode.Connected:
@@ -500,8 +500,7 @@ namespace RALVANOR
         private void toolStripButton_offline_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            DialogResult filePras = openFileDialog.ShowDialog();
-            if (filePras == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
@@ -842,9 +841,7 @@ namespace RALVANOR
         private void Device_button_system_datetime3_Click(object sender, EventArgs e)
         {
             // This format must match the one used by ParseExact when the build time is saved.
-            string format = @"dd.MM.yyyy HH:mm";
-            DateTime dTime = DateTime.Now;
-            Device_maskedTextBox_build.Text = dTime.ToString(format);
+            Device_maskedTextBox_build.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm");
         }
 
         /// <summary>
@@ -860,7 +857,6 @@ namespace RALVANOR
 
             // проверка формата даты
             IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-            System.Globalization.CultureInfo provider = System.Globalization.CultureInfo.InvariantCulture;
             try
             {
                 // ParseExact requires the exact "dd.MM.yyyy HH:mm" pattern, for example

@@ -867,7 +867,7 @@ namespace RALVANOR
             resources.GetString("comboBox_sensor_select.Items1")});
             resources.ApplyResources(this.comboBox_sensor_select, "comboBox_sensor_select");
             this.comboBox_sensor_select.Name = "comboBox_sensor_select";
-            this.comboBox_sensor_select.DropDownClosed += new System.EventHandler(this.comboBox1_DropDownClosed);
+            this.comboBox_sensor_select.DropDownClosed += new System.EventHandler(this.comboBox_sensor_select_DropDownClosed);
             this.comboBox_sensor_select.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.comboBox_sensor_select_MouseWheel);
             // 
             // label17
@@ -992,7 +992,7 @@ namespace RALVANOR
             // 
             resources.ApplyResources(this.lbOTAAppEUI, "lbOTAAppEUI");
             this.lbOTAAppEUI.Name = "lbOTAAppEUI";
-            this.lbOTAAppEUI.Click += new System.EventHandler(this.label22_Click);
+            this.lbOTAAppEUI.Click += new System.EventHandler(this.lbOTAAppEUI_Click);
             this.lbOTAAppEUI.DoubleClick += new System.EventHandler(this.lbOTAAppEUI_DoubleClick);
             // 
             // cbWirelessMod

@@ -85,7 +85,7 @@ namespace RALVANOR
         }
 
         #region ОБРАБОТЧИКИ СОБЫТИЙ
-        private void comboBox1_DropDownClosed(object sender, EventArgs e)
+        private void comboBox_sensor_select_DropDownClosed(object sender, EventArgs e)
         {
             // A reminder only; the selection is kept either way. It appears when the chosen index
             // differs from bit 10 of the device parameter last read.
@@ -173,18 +173,14 @@ namespace RALVANOR
         /*кнопка записать системное время - для системного таба*/
         private void Device_button_system_datetime_Click(object sender, EventArgs e)
         {
-            string foramt = "dd.MM.yyyy HH:mm";
-            DateTime now = DateTime.Now;
-            this.Device_maskedTextBox_datetime.Text = now.ToString(foramt);
+            this.Device_maskedTextBox_datetime.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm");
         }
 
 
         /*кнопка записать системное время - для таба пролома*/
         private void Device_button_system_datetime2_Click(object sender, EventArgs e)
         {
-            string foramt = "dd.MM.yyyy HH:mm";
-            DateTime now = DateTime.Now;
-            Device_maskedTextBox_verify.Text = now.ToString(foramt);
+            Device_maskedTextBox_verify.Text = DateTime.Now.ToString("dd.MM.yyyy HH:mm");
         }
 
         /*кнопка "Записать в прибор дату"*/
@@ -250,7 +246,6 @@ namespace RALVANOR
             try
             {
                 IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-                    System.Globalization.CultureInfo provider = System.Globalization.CultureInfo.InvariantCulture;                
                     DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_verify.Text, "dd.MM.yyyy HH:mm", culture);
                     Library.DTime_forSave = cDatetime;
             }
@@ -466,7 +461,7 @@ namespace RALVANOR
         {
         }
 
-        private void label22_Click(object sender, EventArgs e)
+        private void lbOTAAppEUI_Click(object sender, EventArgs e)
         {
             // Copies the App EUI with its dashes. The double click on lbOTAAppEUI copies it
             // without them.

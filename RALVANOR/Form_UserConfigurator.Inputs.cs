@@ -91,7 +91,7 @@ namespace RALVANOR
                     dataGridView1.Rows[13].Cells[1].Value = (LIB_414.Library.hInputs.Battery_voltage / 100.0f).ToString("N2");
                     dataGridView1.Rows[14].Cells[1].Value = LIB_414.Library.hInputs.Battery_percent;
                     // The displayed value is the raw reading times 10 to the power of the signed
-                    // low byte of Sens_Discrete_Vol. For example, EC1_Value = 125 with an exponent
+                    // high byte of Sens_Discrete_Vol. For example, EC1_Value = 125 with an exponent
                     // byte of 0xFE (-2) gives 1.25. The unit label is byte 0 of Sens_Mass_Vol,
                     // cast to eUnitsVol.
                     dataGridView1.Rows[17].Cells[1].Value = ((float)LIB_414.Library.hInputs.EC1_Value) * Math.Pow(10, (sbyte)LIB_414.Bits.ShortToBytes(LIB_414.Library.Sens1_ElHim1.Sens_Discrete_Vol)[0]) + " " + (LIB_414.Utils.eUnitsVol)LIB_414.Bits.ShortToBytes(LIB_414.Library.Sens1_ElHim1.Sens_Mass_Vol)[0];
@@ -135,7 +135,7 @@ namespace RALVANOR
                     dataGridView1.Rows[24].Cells[1].Value = (LIB_414.Library.hInputs.O2_mV / 1000.0f).ToString("N3");
                     // A Sens4 sensor of type 3 reports no ADC or millivolt reading, so those two
                     // rows show a text marker instead of numbers.
-                    if (LIB_414.Library.Sens4_IRTK.Sens_Type == 3)
+                    if (LIB_414.Library.Sens4_IRTK.Sens_Type == (ushort)LIB_414.Utils.eSensorType.Мипекс)
                     {
                         dataGridView1.Rows[27].Cells[1].Value = "Не поддерживается";
                         dataGridView1.Rows[28].Cells[1].Value = "Не поддерживается";

@@ -151,8 +151,8 @@ namespace RALVANOR
 
                 // getBit yields 0 or 1, and that value is used directly as the list index. Each
                 // selector must therefore hold at least two items, in the order matching the bit.
-                comboBox_sensor_select.SelectedIndex = (int)Bits.getBit((uint)Library.hHolds.Device_SecretParam, 10);
-                comboBox_sensor_select2.SelectedIndex = (int)Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 8);
+                comboBox_sensor_select.SelectedIndex = Bits.getBit((uint)Library.hHolds.Device_SecretParam, 10);
+                comboBox_sensor_select2.SelectedIndex = Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 8);
                 #endregion
 
                 #region Вкладка "Беспроводная связь"
@@ -167,7 +167,7 @@ namespace RALVANOR
                 {
                     // LoraMod is cast straight to a list index, so cbWirelessMod must list the
                     // modes in the same numeric order.
-                    cbWirelessMod.SelectedIndex = (int)Library.loraholds.LoraMod;
+                    cbWirelessMod.SelectedIndex = Library.loraholds.LoraMod;
 
                     // The device address shown is the serial number from above, formatted in hex
                     // and then grouped by MySeparator2.
@@ -315,18 +315,18 @@ namespace RALVANOR
             if (_plot_currentx < _plot_capacity)
             {
                 xmin = 0;
-                xmax = (double)_plot_capacity;
+                xmax = _plot_capacity;
             }
             else
             {
-                xmin = (double)(_plot_currentx - _plot_capacity);
-                xmax = (double)_plot_currentx;
+                xmin = _plot_currentx - _plot_capacity;
+                xmax = _plot_currentx;
             }
             // All three series receive a point at the same x. The min and max lines therefore run
             // level between changes.
-            _plot_list_data.ElementAt(index).Add((double)_plot_currentx, newValue);
-            _plot_list_min.ElementAt(index).Add((double)_plot_currentx, _plot_min_values[index]);
-            _plot_list_max.ElementAt(index).Add((double)_plot_currentx, _plot_max_values[index]);
+            _plot_list_data.ElementAt(index).Add(_plot_currentx, newValue);
+            _plot_list_min.ElementAt(index).Add(_plot_currentx, _plot_min_values[index]);
+            _plot_list_max.ElementAt(index).Add(_plot_currentx, _plot_max_values[index]);
 
             // The scale is set on the control's MasterPane. The pane must exist, so DrawGraph has
             // to run before the first sample.

@@ -40,10 +40,10 @@ namespace RALVANOR
                     float version = float.Parse(Utils.ParseVerison(Library.hHolds.Device_Firmware), System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
                     // A parsed version of 0 is let through on purpose. Any other value below
                     // Program.MIN_VERSION stops the method before the loop starts. BW_ACTION is
-                    // left unchanged and ReportProgress(0) is never sent.
-                    if (version < Program.MIN_VERSION && version != (float)0)
+                    // left unchanged and Disconnected is never reported.
+                    if (version < Program.MIN_VERSION && version != 0)
                     {
-                        backgroundWorker.ReportProgress(21, "Ошибка. Версия прошивки " + Utils.ParseVerison(Library.hHolds.Device_Firmware) + " не поддерживается");
+                        backgroundWorker.ReportProgress((int)StatusCode.Version_Error, "Ошибка. Версия прошивки " + Utils.ParseVerison(Library.hHolds.Device_Firmware) + " не поддерживается");
                         return;
                     }
                 }
@@ -54,7 +54,7 @@ namespace RALVANOR
                     throw;
                 }
 
-                backgroundWorker.ReportProgress(18, "Подключение установлено");
+                backgroundWorker.ReportProgress((int)StatusCode.Message, "Подключение установлено");
 
                 // The sensor index passed to ReadSensor runs from 1 to 4 here. WriteCalibRange
                 // further down uses 0 to 3 for the same sensors.
@@ -63,34 +63,32 @@ namespace RALVANOR
                 MCmds.ReadSensor(ref Library.Sens3_O2,     3);
                 MCmds.ReadSensor(ref Library.Sens4_IRTK,   4);
 
-                // Progress codes 1 through 21 are handled by the form's ProgressChanged handler.
-                // Their numbers must stay in step with that handler.
                 BW_ACTION = ActionCode.READ_CONFIG;
-                backgroundWorker.ReportProgress(1, "Конфигурация прочитана");
+                backgroundWorker.ReportProgress((int)StatusCode.Connected, "Конфигурация прочитана");
 
-                // Low byte 0x42 is the status that the span branch below waits for. When it is
+                // High byte 0x42 is the status that the span branch below waits for. When it is
                 // already present at connect time, command 0x1400 is written to clear it, the same
                 // code the span cancel path sends.
-                if ((Bits.ShortToBytes(Library.hInputs.Code_Status))[0] == 0x42)
+                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_RANGE)
                 {
                     //сбросить флаг закрытия
-                    MCmds.WriteCodeToDevice((0x08), Bits.BytesToShort(0x14, 0x00));
+                    MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x14, 0x00));
                 }
 
-                // Low byte 0x32 is the status that the zero branch waits for. When it is already
+                // High byte 0x32 is the status that the zero branch waits for. When it is already
                 // present at connect time, 0x5600 is written to clear it, the same code the zero
                 // cancel path sends.
-                if ((Bits.ShortToBytes(Library.hInputs.Code_Status))[0] == 0x32)
+                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_ZERO)
                 {
                     //сбросить флаг калибровки
-                    MCmds.WriteCodeToDevice((0x08), Bits.BytesToShort(0x56, 0x00));
+                    MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x56, 0x00));
                 }
             }
             catch (Exception ex)
             {
                 // Any failure during setup, including a rethrown version parse error, ends the
                 // session before the loop runs.
-                backgroundWorker.ReportProgress(20, "Невозможно считать конфигурацию прибора: " + ex.Message);
+                backgroundWorker.ReportProgress((int)StatusCode.Error, "Невозможно считать конфигурацию прибора: " + ex.Message);
                 BW_ACTION = ActionCode.DISCONNECT;
             }
 
@@ -118,7 +116,7 @@ namespace RALVANOR
                         case ActionCode.READ_INPUT:
                             {
                                 MCmds.ReadInputValues(ref Library.hInputs);
-                                backgroundWorker.ReportProgress(4);
+                                backgroundWorker.ReportProgress((int)StatusCode.ReadInputs);
                                 break;
                             }
                         case ActionCode.READ_CONFIG:
@@ -133,7 +131,7 @@ namespace RALVANOR
                                 MCmds.ReadSensor(ref Library.Sens3_O2,     3);
                                 MCmds.ReadSensor(ref Library.Sens4_IRTK,   4);
 
-                                backgroundWorker.ReportProgress(3, "Конфигурация прибора прочитана: " );
+                                backgroundWorker.ReportProgress((int)StatusCode.ReadConfig, "Конфигурация прибора прочитана: " );
                                 BW_ACTION = ActionCode.READ_INPUT;
 
                                 break;
@@ -145,7 +143,7 @@ namespace RALVANOR
                                 MCmds.WriteParamsOnOff(PARAM_ON_OFF, PARAM_ON_OFF2, PARAM_ON_OFF3);
                                 MCmds.WriteImmobilityTimer(IMMOBILITY_TIMER);
 
-                                backgroundWorker.ReportProgress(18, "Записаны параметры прибора ");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Записаны параметры прибора ");
 
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
@@ -157,23 +155,21 @@ namespace RALVANOR
                                 // synchronous, so serial already holds the text when the parse
                                 // runs.
                                 Device_textBox_serial.Invoke(new MethodInvoker(() => serial = Device_textBox_serial.Text));
-                                UInt32 NewSerial = 0;
 
                                 try
                                 {
                                     // UInt32.Parse throws on empty text, on non-digits, on a
                                     // negative value and on anything above 4294967295. Each of
                                     // these is reported with code 20 and no write is made.
-                                    NewSerial = UInt32.Parse(serial);
-                                    MCmds.WriteSerial(NewSerial);
+                                    MCmds.WriteSerial(UInt32.Parse(serial));
                                 }
                                 catch (Exception)
                                 {
-                                    backgroundWorker.ReportProgress(20, "Невозможно записать серийный номер " + serial);
+                                    backgroundWorker.ReportProgress((int)StatusCode.Error, "Невозможно записать серийный номер " + serial);
                                     BW_ACTION = ActionCode.READ_CONFIG;
                                     break;
                                 }
-                                backgroundWorker.ReportProgress(18, "Серийный номер записан в прибор");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Серийный номер записан в прибор");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 System.Threading.Thread.Sleep(100);
                                 break;
@@ -201,11 +197,11 @@ namespace RALVANOR
                                 }
                                 catch (Exception)
                                 {
-                                    backgroundWorker.ReportProgress(20, "Невозможно параметры Lora ");
+                                    backgroundWorker.ReportProgress((int)StatusCode.Error, "Невозможно параметры Lora ");
                                     BW_ACTION = ActionCode.READ_CONFIG;
                                     break;
                                 }
-                                backgroundWorker.ReportProgress(18, "Параметры Lora записаны");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Параметры Lora записаны");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 System.Threading.Thread.Sleep(100);
                                 break;
@@ -226,21 +222,21 @@ namespace RALVANOR
                                 // device date, 2 for the build date and 1 for the calibration
                                 // date.
                                 MCmds.WriteDate(Library.DTime_forSave, 0);
-                                backgroundWorker.ReportProgress(18, "Дата записана в прибор");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Дата записана в прибор");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.WRITE_TIME_BUILD:
                             {
                                 MCmds.WriteDate(Library.DTime_forSave, 2);
-                                backgroundWorker.ReportProgress(18, "Дата сборки записана в прибор");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Дата сборки записана в прибор");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.WRITE_TIME_CALIB:
                             {
                                 MCmds.WriteDate(Library.DTime_forSave, 1);
-                                backgroundWorker.ReportProgress(18, "Дата калибровки записана в прибор");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Дата калибровки записана в прибор");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -251,7 +247,7 @@ namespace RALVANOR
                                 MCmds.WriteSensor(ref Library.Sens1_ElHim1, 1);
                                 MCmds.ReadSensor(ref Library.Sens1_ElHim1, 1);
 
-                                backgroundWorker.ReportProgress(18, "Системные параметры сенсора EC1 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Системные параметры сенсора EC1 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -259,7 +255,7 @@ namespace RALVANOR
                             {
                                 MCmds.WriteSensor(ref Library.Sens2_ElHim2, 2);
                                 MCmds.ReadSensor(ref Library.Sens2_ElHim2, 2);
-                                backgroundWorker.ReportProgress(18, "Системные параметры сенсора EC2 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Системные параметры сенсора EC2 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -268,7 +264,7 @@ namespace RALVANOR
                                 MCmds.WriteSensor(ref Library.Sens3_O2, 3);
                                 MCmds.ReadSensor(ref Library.Sens3_O2, 3);
 
-                                backgroundWorker.ReportProgress(18, "Системные параметры сенсора O2 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Системные параметры сенсора O2 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -277,7 +273,7 @@ namespace RALVANOR
                                 MCmds.WriteSensor(ref Library.Sens4_IRTK, 4);
                                 MCmds.ReadSensor(ref Library.Sens4_IRTK, 4);
 
-                                backgroundWorker.ReportProgress(18, "Системные параметры сенсора IR/TC изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Системные параметры сенсора IR/TC изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -286,28 +282,28 @@ namespace RALVANOR
                                 // All four user-sensor writes take their values from hHolds, which
                                 // the UI must have updated before it sets the action.
                                 MCmds.WriteUserSens(ref Library.hHolds, 1);
-                                backgroundWorker.ReportProgress(18, "Пользовательские параметры сенсора EC1 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Пользовательские параметры сенсора EC1 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.WRITE_USER_SENS2:
                             {
                                 MCmds.WriteUserSens(ref Library.hHolds, 2);
-                                backgroundWorker.ReportProgress(18, "Пользовательские параметры сенсора EC2 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Пользовательские параметры сенсора EC2 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.WRITE_USER_SENS3:
                             {
                                 MCmds.WriteUserSens(ref Library.hHolds, 3);
-                                backgroundWorker.ReportProgress(18, "Пользовательские параметры сенсора O2 изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Пользовательские параметры сенсора O2 изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.WRITE_USER_SENS4:
                             {
                                 MCmds.WriteUserSens(ref Library.hHolds, 4);
-                                backgroundWorker.ReportProgress(18, "Пользовательские параметры сенсора IR/TC изменены");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Пользовательские параметры сенсора IR/TC изменены");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
@@ -319,12 +315,12 @@ namespace RALVANOR
                                 System.Threading.Thread.Sleep(100);
                                 MCmds.ReadHoldValues(ref Library.hHolds);
                                 System.Threading.Thread.Sleep(100);
-                                backgroundWorker.ReportProgress(6);
+                                backgroundWorker.ReportProgress((int)StatusCode.Calib_Opened);
                                 break;
                             }
                         case ActionCode.CALIBRATING_ZERO:
                             {
-                                backgroundWorker.ReportProgress(9);   //подключен режим нуля калибровки
+                                backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Start);   //подключен режим нуля калибровки
                                 try
                                 {
                                     // Bits 0 to 3 of CALIB_SENSNUM choose the sensors taking part.
@@ -339,13 +335,13 @@ namespace RALVANOR
                                 {
                                     // If a range write fails, BW_ACTION is switched to
                                     // CALIBRATING_OPEN and no start code is sent.
-                                    backgroundWorker.ReportProgress(11);   //контроль прерван  CALIBRATING_CANCEL
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);   //контроль прерван  CALIBRATING_CANCEL
                                     BW_ACTION = ActionCode.CALIBRATING_OPEN;
                                     break;
                                 }
 
                                 //запись кода CODE_START_NULLING
-                                ushort CODE_START_NULLING = Bits.BytesToShort(0xFC, Library.CALIB_SENSNUM);
+                                ushort CODE_START_NULLING = Bits.BytesToShort((byte)Utils.Codes.CODE_CALIB_ZERO, Library.CALIB_SENSNUM);
                                 // The start command puts 0xFC in the high byte and the sensor mask
                                 // in the low byte. For example, a mask of 0x03 gives 0xFC03.
                                 MCmds.WriteCodeToDevice(0x08, CODE_START_NULLING);
@@ -355,12 +351,9 @@ namespace RALVANOR
                                     // The 500 ms wait separates the start code from the follow-up
                                     // 0xAB05 written to the same register.
                                     System.Threading.Thread.Sleep(500);
-                                    MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xAB05));
+                                    MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_CALIB_SYSTEM);
                                 }
 
-                                // s is never changed below, so ReportProgress((int)s) always
-                                // reports Calib_Stable.
-                                Form_UserConfigurator.StatusCode s = StatusCode.Calib_Stable;   //Calib_InProgress
 
                                 bool cPassed = false;    //красный цикл
                                 byte alarmTryes = 0;
@@ -372,7 +365,7 @@ namespace RALVANOR
                                     if (BW_ACTION != ActionCode.CALIBRATING_ZERO)   //кнопка отмена
                                     {
                                         MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x56, 0x00));
-                                        backgroundWorker.ReportProgress(11);
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);
                                         break;
                                     }
 
@@ -382,9 +375,9 @@ namespace RALVANOR
                                     //если сигнализация, отмена, идет чтение 5 раз, пока не пропадет сигнализация
                                     if (Library.FLAG_CALIB_SYSTEM)
                                     {
-                                        // In system mode only the low byte 0x32 and bit 7 of the
+                                        // In system mode only the high byte 0x32 and bit 7 of the
                                         // status are tested. The sensor mask is not compared.
-                                        if ((Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == 0x32) && (Bits.getBit(Library.hInputs.Code_Status, 7) == 1))
+                                        if ((Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_ZERO) && (Bits.getBit(Library.hInputs.Code_Status, 7) == 1))
                                         {
                                             cPassed = true;
                                             alarmTryes = 0;
@@ -409,7 +402,7 @@ namespace RALVANOR
                                     {
                                         // In normal mode the whole status word must match, so with
                                         // a mask of 0x03 the expected value is 0x3203.
-                                        if (Library.hInputs.Code_Status == Bits.BytesToShort(0x32, Library.CALIB_SENSNUM))
+                                        if (Library.hInputs.Code_Status == Bits.BytesToShort((byte)Utils.Codes.STATUS_CALIB_STABLE_ZERO, Library.CALIB_SENSNUM))
                                         {
                                             cPassed = true;
                                         }
@@ -417,7 +410,7 @@ namespace RALVANOR
 
 
                                     //ждем, сбрасывая код на экран
-                                    backgroundWorker.ReportProgress(12);   //сбросить код
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Update);   //сбросить код
                                     // The wait has no limit. It ends only on a matching status or
                                     // when the action changes.
                                     System.Threading.Thread.Sleep(100);
@@ -433,7 +426,7 @@ namespace RALVANOR
                                 else
                                 {
                                     //кнопка мигает красным
-                                    backgroundWorker.ReportProgress(7);   //перешли на зеленый режим, для кнопок
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Stable);   //перешли на зеленый режим, для кнопок
 
                                     //калибровка закончена, ждем, пока пользователь нажмет кнопку, при этом пишем код STABLE, stat передаем чтобы не
                                     //нажали возобновить до окончания процедуры
@@ -444,7 +437,7 @@ namespace RALVANOR
                                     //ждем, пока пользователь ответит на диалог, прибор запишет время, примет значения, записав код STABLE
                                     //stat передаем для записи, чтобы не спутали стабильное значение до окончания подсчетов New_Hold1 и  New_Hold2
 
-                                    backgroundWorker.ReportProgress((int)s);
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Stable);
                                     
                                     // GO_FIXED is set by the calibration form when the user
                                     // confirms. It is cleared before waiting so that an earlier
@@ -467,7 +460,7 @@ namespace RALVANOR
                                         //чтение регистров до тех пор, пока пользователь не нажмет записать
                                         MCmds.ReadInputValues(ref Library.hInputs);
                                         System.Threading.Thread.Sleep(100);
-                                        backgroundWorker.ReportProgress(12);   //сбросить код   
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Update);   //сбросить код   
                                         System.Threading.Thread.Sleep(300);
 
                                         imax++;
@@ -476,7 +469,7 @@ namespace RALVANOR
                                         if (imax > 2000)   //10 минут
                                         {
                                             MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x56, 0x00));
-                                            backgroundWorker.ReportProgress(11);
+                                            backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);
                                             BW_ACTION = ActionCode.CALIBRATING_OPEN;
                                             break;
                                         }
@@ -486,7 +479,7 @@ namespace RALVANOR
                                     // Either way, code 11 is reported again.
                                     if (BW_ACTION != ActionCode.CALIBRATING_ZERO)   //отмена
                                     {
-                                        backgroundWorker.ReportProgress(11);
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);
                                         continue;
                                     }
 
@@ -498,7 +491,7 @@ namespace RALVANOR
                                     //фиксируем значения, как в режиме нормальной работы
                                     //прибор сам запишет код 0xA99C в регистры экрана 22 23 24
                                     //только в случае системного сенсора прибор запишет код 0xA9AB в регистры экрана 
-                                    CODE_START_NULLING = Bits.BytesToShort(0x56, Library.CALIB_SENSNUM);
+                                    CODE_START_NULLING = Bits.BytesToShort((byte)Utils.Codes.CODE_CALIB_SAVE_ZERO, Library.CALIB_SENSNUM);
 
                                     // The confirm command puts 0x56 in the high byte and the mask
                                     // in the low byte. The high byte is the same one sent alone to
@@ -509,14 +502,14 @@ namespace RALVANOR
                                     // by the argument names, the last two numbers are probably a
                                     // try count of 10 and a 100 ms interval, but their meaning is
                                     // not shown here.
-                                    if (MCmds.WaitInputReg(0x0, Bits.BytesToShort(0x3A, Library.CALIB_SENSNUM), 10, 100))   //CODE_ZERO_END_APPROVED
+                                    if (MCmds.WaitInputReg(0x0, Bits.BytesToShort((byte)Utils.Codes.STATUS_CALIB_ZERO_OK, Library.CALIB_SENSNUM), 10, 100))   //CODE_ZERO_END_APPROVED
                                     {
                                         //ДЗ погашено, код CODE_ZERO_END_APPROVED по кнопке становимся зелеными и ждем окончания калибровки в режиме ERRORS
-                                        backgroundWorker.ReportProgress(10);  //мигать формой выполнения калибровки со зеленым
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Ok);  //мигать формой выполнения калибровки со зеленым
                                     }
                                     else
                                     {
-                                        backgroundWorker.ReportProgress(11);   //контроль прерван корпус был закрыт, кнопку записи не нажали   CALIBRATING_CANCEL  
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);   //контроль прерван корпус был закрыт, кнопку записи не нажали   CALIBRATING_CANCEL  
                                     }
 
                                     // The action goes back to open calibration whether or not the
@@ -531,7 +524,7 @@ namespace RALVANOR
                                 // Span calibration follows the same steps as zero calibration,
                                 // with 0xC5 to start, 0x42 as the ready status, 0x14 to confirm or
                                 // cancel and 0x9A as the approved code.
-                                backgroundWorker.ReportProgress(14);   //подключен режим диапазона калибровки
+                                backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Start);   //подключен режим диапазона калибровки
                                 try
                                 {
                                     if (Bits.getBit(Library.CALIB_SENSNUM, 0) == 1) MCmds.WriteCalibRange(0, Library.CALIB_PPB_EC1);
@@ -541,26 +534,26 @@ namespace RALVANOR
                                 }
                                 catch (Exception)
                                 {
-                                    backgroundWorker.ReportProgress(16);   //контроль прерван  CALIBRATING_CANCEL
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);   //контроль прерван  CALIBRATING_CANCEL
                                     BW_ACTION = ActionCode.CALIBRATING_OPEN;
                                     break;
                                 }
 
                                 //запись кода CODE_START_SPAN
-                                ushort CODE_START_SPAN = Bits.BytesToShort(0xC5, Library.CALIB_SENSNUM);
+                                ushort CODE_START_SPAN = Bits.BytesToShort((byte)Utils.Codes.CODE_CALIB_RANGE, Library.CALIB_SENSNUM);
                                 MCmds.WriteCodeToDevice(0x08, CODE_START_SPAN);
 
                                 if (Library.FLAG_CALIB_SYSTEM)   //если системные параметры, записываем код кнопки
                                 {
                                     System.Threading.Thread.Sleep(500);
-                                    MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xAB05));
+                                    MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_CALIB_SYSTEM);
                                 }
                                 // When CALIB_LIM_DISABLE is set, 0x5614 is written 500 ms after
                                 // the previous code.
                                 if (Library.CALIB_LIM_DISABLE)   //если снять ограничение, записываем код кнопки
                                 {
                                     System.Threading.Thread.Sleep(500);
-                                    MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0x5614));
+                                    MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_CANCEL_CALIB_CONC);
                                 }
 
                                 bool cPassed = false;    //красный цикл
@@ -572,7 +565,7 @@ namespace RALVANOR
                                     if (BW_ACTION != ActionCode.CALIBRATING_RANGE)   //кнопка отмена
                                     {
                                         MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x14, 0x00));
-                                        backgroundWorker.ReportProgress(16);
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);
                                         break;
                                     }
 
@@ -582,9 +575,9 @@ namespace RALVANOR
                                     //если сигнализация, отмена, идет чтение 5 раз, пока не пропадет сигнализация
                                     if (Library.FLAG_CALIB_SYSTEM)
                                     {
-                                        // In system mode, span uses the low byte 0x42 with bit 7
+                                        // In system mode, span uses the high byte 0x42 with bit 7
                                         // set. Zero uses 0x32.
-                                        if ((Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == 0x42) && (Bits.getBit(Library.hInputs.Code_Status, 7) == 1))
+                                        if ((Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_RANGE) && (Bits.getBit(Library.hInputs.Code_Status, 7) == 1))
                                         {
                                             //код INTERVAL INIT
                                             cPassed = true;
@@ -607,7 +600,7 @@ namespace RALVANOR
                                         // In normal mode the match is exact, 0x42 combined with
                                         // the mask. Unlike the zero branch, a match here skips the
                                         // progress report and the sleep.
-                                        if (Library.hInputs.Code_Status == Bits.BytesToShort(0x42, Library.CALIB_SENSNUM))
+                                        if (Library.hInputs.Code_Status == Bits.BytesToShort((byte)Utils.Codes.STATUS_CALIB_STABLE_RANGE, Library.CALIB_SENSNUM))
                                             //код INTERVAL INIT
                                         {
                                             cPassed = true;
@@ -615,7 +608,7 @@ namespace RALVANOR
                                         }
                                     }
                                     //ждем, сбрасывая код на экран
-                                    backgroundWorker.ReportProgress(12);   //сбросить код
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Update);   //сбросить код
                                     System.Threading.Thread.Sleep(100);
                                 }
 
@@ -627,7 +620,7 @@ namespace RALVANOR
                                 else
                                 {
                                     //кнопка мигает красным
-                                    backgroundWorker.ReportProgress(7);   //перешли на зеленый режим, для кнопок
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Stable);   //перешли на зеленый режим, для кнопок
 
                                     ushort imax = 0;
 
@@ -651,7 +644,7 @@ namespace RALVANOR
                                             //чтение регистров до тех пор, пока пользователь не нажмет записать
                                             MCmds.ReadInputValues(ref Library.hInputs);
                                             System.Threading.Thread.Sleep(100);
-                                            backgroundWorker.ReportProgress(12);   //сбросить код   
+                                            backgroundWorker.ReportProgress((int)StatusCode.Calib_Update);   //сбросить код   
                                             System.Threading.Thread.Sleep(300);
 
                                             imax++;
@@ -660,7 +653,7 @@ namespace RALVANOR
                                                 // On timeout 0x1400 is written, which is the span
                                                 // cancel code.
                                                 MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x14, 0x00));
-                                                backgroundWorker.ReportProgress(16);
+                                                backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);
                                                 BW_ACTION = ActionCode.CALIBRATING_OPEN;
                                                 break;
                                             }
@@ -668,7 +661,7 @@ namespace RALVANOR
 
                                     if (BW_ACTION != ActionCode.CALIBRATING_RANGE)   //отмена
                                     {
-                                        backgroundWorker.ReportProgress(16);
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);
                                         continue;
                                     }
 
@@ -679,43 +672,43 @@ namespace RALVANOR
                                     //фиксируем значения, как в режиме нормальной работы
                                     //прибор сам запишет код 0xA99C в регистры экрана 22 23 24
                                     //только в случае системного сенсора прибор запишет код 0xA9AB в регистры экрана 
-                                    CODE_START_SPAN = Bits.BytesToShort(0x14, Library.CALIB_SENSNUM);
+                                    CODE_START_SPAN = Bits.BytesToShort((byte)Utils.Codes.CODE_CALIB_SAVE_RANGE, Library.CALIB_SENSNUM);
 
                                     MCmds.WriteCodeToDevice(0x08, CODE_START_SPAN);
 
                                     // The device is waited on for 0x9A combined with the mask, the
                                     // approved code for span.
-                                    if (MCmds.WaitInputReg(0x0, Bits.BytesToShort(0x9A, Library.CALIB_SENSNUM), 10, 100))
+                                    if (MCmds.WaitInputReg(0x0, Bits.BytesToShort((byte)Utils.Codes.STATUS_CALIB_RANGE_OK, Library.CALIB_SENSNUM), 10, 100))
                                     {
                                         //код CODE_SPAN_END_APPROVED по кнопке становимся зелеными и ждем окончания калибровки в режиме ERRORS
-                                        backgroundWorker.ReportProgress(15);  //мигать формой выполнения калибровки со зеленым
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Ok);  //мигать формой выполнения калибровки со зеленым
                                     }
                                     else
                                     {
-                                        backgroundWorker.ReportProgress(16);   //контроль прерван корпус был закрыт, кнопку записи не нажали   CALIBRATING_CANCEL  
+                                        backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);   //контроль прерван корпус был закрыт, кнопку записи не нажали   CALIBRATING_CANCEL  
                                     }
 
                                     BW_ACTION = ActionCode.CALIBRATING_OPEN;  //код 0xAB05 не сбрасываем
                                 }
                                 break;
                             }
-                        // Cancel works from the last status that was read. A status with low byte
+                        // Cancel works from the last status that was read. A status with high byte
                         // 0x42 is treated as span and gets 0x1400. A status with 0x32 is treated
                         // as zero and gets 0x5600. Any other status sends nothing and only rereads
                         // the configuration.
                         case ActionCode.CALIBRATING_CANCEL:  //при этом записываются коды BAD, BAT, пока не сбросишь счетчик
                             {
                                 //при ручной калибровке
-                                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == 0x42)
+                                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_RANGE)
                                 {
                                     MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x14, 0x00));
-                                    backgroundWorker.ReportProgress(16);
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Range_Error);
                                 }
 
-                                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == 0x32)
+                                if (Bits.ShortToBytes(Library.hInputs.Code_Status)[0] == (byte)Utils.Codes.STATUS_CALIB_STABLE_ZERO)
                                 {
                                     MCmds.WriteCodeToDevice(0x08, Bits.BytesToShort(0x56, 0x00));
-                                    backgroundWorker.ReportProgress(11);
+                                    backgroundWorker.ReportProgress((int)StatusCode.Calib_Zero_Error);
                                 }
 
                                 BW_ACTION = ActionCode.READ_CONFIG;
@@ -732,29 +725,29 @@ namespace RALVANOR
                             {
                                 // All the one-shot service codes go to register 0x08, the same
                                 // register used by the calibration commands.
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0x5677));
-                                backgroundWorker.ReportProgress(2, "Прибор перезагружен");
+                                MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_HARD_RESET);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Прибор перезагружен");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
                         case ActionCode.SCREEN_REFRESH:
                             {
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xcafe));
-                                backgroundWorker.ReportProgress(2, "Экран обновлен");
+                                MCmds.WriteCodeToDevice(0x08, 0xcafe);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Экран обновлен");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
                         case ActionCode.ABORT_OPENFLAG:
                             {
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0x6583));
-                                backgroundWorker.ReportProgress(2, "Сброшен флаг открытия корпуса");
+                                MCmds.WriteCodeToDevice(0x08, 0x6583);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Сброшен флаг открытия корпуса");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
                         case ActionCode.ABORT_LOG:
                             {
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xe079));
-                                backgroundWorker.ReportProgress(2, "Лог сброшен");
+                                MCmds.WriteCodeToDevice(0x08, 0xe079);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Лог сброшен");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
@@ -764,18 +757,18 @@ namespace RALVANOR
                                 // configuration is reread afterwards.
                                 MCmds.WriteParamsOnOff(PARAM_ON_OFF, PARAM_ON_OFF2, PARAM_ON_OFF3);
                                 MCmds.WriteImmobilityTimer(IMMOBILITY_TIMER);
-                                backgroundWorker.ReportProgress(18, "Записаны параметры прибора ");
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Записаны параметры прибора ");
 
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xe079));
-                                backgroundWorker.ReportProgress(2, "Лог сброшен");
+                                MCmds.WriteCodeToDevice(0x08, 0xe079);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Лог сброшен");
 
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.CLEAR_OVER_TC:
                             {
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xc17c));
-                                backgroundWorker.ReportProgress(2, "Сброшена защита ТК сенсора");
+                                MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_TC_OVERRANGE);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Сброшена защита ТК сенсора");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
@@ -783,15 +776,15 @@ namespace RALVANOR
                             {
                                 // The value of ROMIN_SECRET_CODE comes from a field of the form
                                 // that is set elsewhere.
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(ROMIN_SECRET_CODE));
-                                backgroundWorker.ReportProgress(18, "Секретный код записан");
+                                MCmds.WriteCodeToDevice(0x08, (ushort)ROMIN_SECRET_CODE);
+                                backgroundWorker.ReportProgress((int)StatusCode.Message, "Секретный код записан");
                                 BW_ACTION = ActionCode.READ_CONFIG;
                                 break;
                             }
                         case ActionCode.MUTE_DEVICE:
                             {
-                                MCmds.WriteCodeToDevice(0x08, Convert.ToUInt16(0xbeee));
-                                backgroundWorker.ReportProgress(2, "Звук отключен");
+                                MCmds.WriteCodeToDevice(0x08, (ushort)Utils.Codes.CODE_MUTE);
+                                backgroundWorker.ReportProgress((int)StatusCode.WriteCode, "Звук отключен");
                                 BW_ACTION = ActionCode.READ_INPUT;
                                 break;
                             }
@@ -821,14 +814,14 @@ namespace RALVANOR
                 {
                     // After the report, the exception is rethrown, which ends DoWork.
                     // BackgroundWorker then passes it to RunWorkerCompleted through e.Error, and
-                    // the ReportProgress(0) below is never reached.
-                    backgroundWorker.ReportProgress(20, "Произошла ошибка: " + ex.Message);
+                    // the Disconnected report below is never reached.
+                    backgroundWorker.ReportProgress((int)StatusCode.Error, "Произошла ошибка: " + ex.Message);
                     throw;
                 }
             }
             // Code 0 is sent only when the loop ends because BW_ACTION became DISCONNECT. The
             // cancellation paths return before this line.
-            backgroundWorker.ReportProgress(0);
+            backgroundWorker.ReportProgress((int)StatusCode.Disconnected);
             
         }
     }

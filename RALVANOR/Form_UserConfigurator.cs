@@ -325,14 +325,14 @@ namespace RALVANOR
             _plot_list_data = new List<RollingPointPairList>();
             _plot_list_min = new List<RollingPointPairList>();
             _plot_list_max = new List<RollingPointPairList>();
-            // Min starts at 65535 and max at 0 so the first real reading replaces both. 65535 is
-            // the largest UInt16, so any 16-bit reading is at or below it.
+            // Min starts at UInt16.MaxValue and max at 0 so the first real reading replaces both.
+            // It is the largest UInt16, so any 16-bit reading is at or below it.
             _plot_min_values = new double[4];
             _plot_max_values = new double[4];
-            _plot_min_values[0] = 65535;
-            _plot_min_values[1] = 65535;
-            _plot_min_values[2] = 65535;
-            _plot_min_values[3] = 65535;
+            _plot_min_values[0] = UInt16.MaxValue;
+            _plot_min_values[1] = UInt16.MaxValue;
+            _plot_min_values[2] = UInt16.MaxValue;
+            _plot_min_values[3] = UInt16.MaxValue;
             _plot_max_values[0] = 0;
             _plot_max_values[1] = 0;
             _plot_max_values[2] = 0;
