@@ -166,7 +166,7 @@ namespace LIB414.Tests
             w.Click("toolStripButton_connect_Click");
             MainWindow.WaitFor(() => !w.Get<BackgroundWorker>("backgroundWorker").IsBusy, "disconnect");
         }
-        // Job 22: the dark theme button reaches the labels inside the tabs.
+        // The dark theme button reaches the labels inside the tabs.
         [Fact]
         public void DarkTheme_ReachesNestedControls()
         {
@@ -212,7 +212,7 @@ namespace LIB414.Tests
             }
         }
 
-        // Job 6: a sensor chosen from the library becomes system sensor 1 on the device.
+        // A sensor chosen from the library becomes system sensor 1 on the device.
         [Fact]
         public void SelectSensor_WritesTheLibrarySensorToTheDevice()
         {
@@ -244,7 +244,7 @@ namespace LIB414.Tests
             MCmds.WriteSensor(ref before, 1);
         }
 
-        // Job 8: the library's templates edited and deleted in the template editor.
+        // The library's templates edited and deleted in the template editor.
         [Fact]
         public void EditTemplates_SavesAndDeletesInTheLibraryFile()
         {

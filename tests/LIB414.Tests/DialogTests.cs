@@ -229,7 +229,7 @@ namespace LIB414.Tests
             }
         }
 
-        // Job 20: a firmware word below 2.00 (BCD) gets the warning before the loader is started.
+        // A firmware word below 2.00 (BCD) gets the warning before the loader is started.
         [Fact]
         public void FirmwareUpdate_WarnsBelowVersion2()
         {

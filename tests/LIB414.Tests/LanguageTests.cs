@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LIB414.Tests
 {
-    // Configurator job 18: the language button, with the English texts from the en-US resources.
+    // The language button, with the English texts from the en-US resources.
     [Collection("Library state")]
     public class LanguageTests
     {
