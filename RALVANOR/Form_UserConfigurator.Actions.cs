@@ -616,33 +616,33 @@ namespace RALVANOR
             // (6 to 10) keep their device values. The second register is not reseeded; it starts
             // from its previous value in this form.
             PARAM_ON_OFF = Library.hHolds.Device_SecretParam; // запоминаем регистр калибровки
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 0, Convert.ToByte(Param_checkBox_EC1_Autocalib.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 1, Convert.ToByte(Param_checkBox_EC2_Autocalib.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 2, Convert.ToByte(Param_checkBox_O2_Autocalib.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 3, Convert.ToByte(Param_checkBox_IRTC_Autocalib.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 4, Convert.ToByte(Param_checkBox_Remove_CalibMenu.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 5, Convert.ToByte(Param_checkBox_EnableOFF_WithoutDock.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 11, Convert.ToByte(Param_checkBox_limit_I.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 12, Convert.ToByte(Param_checkBox_dispaly_onoff_in_menu.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 13, Convert.ToByte(Param_checkBox_disable_check_on_start_EC1.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 14, Convert.ToByte(Param_checkBox_disable_check_on_start_EC2.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 15, Convert.ToByte(Params_chb_rotetescreen.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 0, Convert.ToByte(Param_checkBox_EC1_Autocalib.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 1, Convert.ToByte(Param_checkBox_EC2_Autocalib.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 2, Convert.ToByte(Param_checkBox_O2_Autocalib.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 3, Convert.ToByte(Param_checkBox_IRTC_Autocalib.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 4, Convert.ToByte(Param_checkBox_Remove_CalibMenu.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 5, Convert.ToByte(Param_checkBox_EnableOFF_WithoutDock.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 11, Convert.ToByte(Param_checkBox_limit_I.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 12, Convert.ToByte(Param_checkBox_dispaly_onoff_in_menu.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 13, Convert.ToByte(Param_checkBox_disable_check_on_start_EC1.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 14, Convert.ToByte(Param_checkBox_disable_check_on_start_EC2.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 15, Convert.ToByte(Params_chb_rotetescreen.Checked));
             // The second register is updated in the same way by both write handlers, so each
             // handler writes the same second-register flags.
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 10, Convert.ToByte(Params_chb_disMosCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 12, Convert.ToByte(specialArchiveCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 0, Convert.ToByte(Param_checkBox_EC1_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 1, Convert.ToByte(Param_checkBox_EC1_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 2, Convert.ToByte(Param_checkBox_EC2_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 3, Convert.ToByte(Param_checkBox_EC2_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 4, Convert.ToByte(Param_checkBox_O2_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 5, Convert.ToByte(Param_checkBox_O2_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 6, Convert.ToByte(Param_checkBox_TC_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 7, Convert.ToByte(Param_checkBox_TC_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 10, Convert.ToByte(Params_chb_disMosCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 12, Convert.ToByte(specialArchiveCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 0, Convert.ToByte(Param_checkBox_EC1_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 1, Convert.ToByte(Param_checkBox_EC1_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 2, Convert.ToByte(Param_checkBox_EC2_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 3, Convert.ToByte(Param_checkBox_EC2_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 4, Convert.ToByte(Param_checkBox_O2_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 5, Convert.ToByte(Param_checkBox_O2_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 6, Convert.ToByte(Param_checkBox_TC_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 7, Convert.ToByte(Param_checkBox_TC_temp.Checked));
             // The combo index goes in as the bit value. Index 0 clears bit 8 and index 1 sets it.
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
             // The immobility timer is taken from the numeric control here.
             IMMOBILITY_TIMER = (ushort)ImmobilityTimerNumeric.Value;
             LockForm(true);
@@ -707,29 +707,29 @@ namespace RALVANOR
             // The sensor-enable bits 6 to 9 are inverted: a ticked box clears the bit. Bits 0 to
             // 5, 11 and 15 keep the device values.
             PARAM_ON_OFF = Library.hHolds.Device_SecretParam; // запоминаем регистр калибровки
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 6, Convert.ToByte(!Service_checkBox_Sens1.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 7, Convert.ToByte(!Service_checkBox_Sens2.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 8, Convert.ToByte(!Service_checkBox_Sens3.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 9, Convert.ToByte(!Service_checkBox_Sens4.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 6, Convert.ToByte(!Service_checkBox_Sens1.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 7, Convert.ToByte(!Service_checkBox_Sens2.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 8, Convert.ToByte(!Service_checkBox_Sens3.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 9, Convert.ToByte(!Service_checkBox_Sens4.Checked));
             // Bit 10 takes the combo index, so index 0 clears it and index 1 sets it.
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 10, (byte)comboBox_sensor_select.SelectedIndex);
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 12, Convert.ToByte(Param_checkBox_dispaly_onoff_in_menu.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 13, Convert.ToByte(Param_checkBox_disable_check_on_start_EC1.Checked));
-            PARAM_ON_OFF = (ushort)Bits.setBit((uint)PARAM_ON_OFF, 14, Convert.ToByte(Param_checkBox_disable_check_on_start_EC2.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 10, (byte)comboBox_sensor_select.SelectedIndex);
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 12, Convert.ToByte(Param_checkBox_dispaly_onoff_in_menu.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 13, Convert.ToByte(Param_checkBox_disable_check_on_start_EC1.Checked));
+            PARAM_ON_OFF = (ushort)Bits.setBit(PARAM_ON_OFF, 14, Convert.ToByte(Param_checkBox_disable_check_on_start_EC2.Checked));
 
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 10, Convert.ToByte(Params_chb_disMosCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 12, Convert.ToByte(specialArchiveCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 0, Convert.ToByte(Param_checkBox_EC1_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 1, Convert.ToByte(Param_checkBox_EC1_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 2, Convert.ToByte(Param_checkBox_EC2_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 3, Convert.ToByte(Param_checkBox_EC2_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 4, Convert.ToByte(Param_checkBox_O2_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 5, Convert.ToByte(Param_checkBox_O2_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 6, Convert.ToByte(Param_checkBox_TC_linear.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 7, Convert.ToByte(Param_checkBox_TC_temp.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
-            PARAM_ON_OFF2 = (ushort)Bits.setBit((uint)PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 10, Convert.ToByte(Params_chb_disMosCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 12, Convert.ToByte(specialArchiveCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 0, Convert.ToByte(Param_checkBox_EC1_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 1, Convert.ToByte(Param_checkBox_EC1_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 2, Convert.ToByte(Param_checkBox_EC2_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 3, Convert.ToByte(Param_checkBox_EC2_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 4, Convert.ToByte(Param_checkBox_O2_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 5, Convert.ToByte(Param_checkBox_O2_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 6, Convert.ToByte(Param_checkBox_TC_linear.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 7, Convert.ToByte(Param_checkBox_TC_temp.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 8, (byte)comboBox_sensor_select2.SelectedIndex);
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 11, Convert.ToByte(Params_chb_heatECCheck.Checked));
+            PARAM_ON_OFF2 = (ushort)Bits.setBit(PARAM_ON_OFF2, 9, Convert.ToByte(Params_chb_disTCprot.Checked));
             // WRITE_PARAMS_ONOFF writes the immobility timer too, so it keeps the shown value.
             IMMOBILITY_TIMER = (ushort)ImmobilityTimerNumeric.Value;
 

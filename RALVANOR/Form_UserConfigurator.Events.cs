@@ -89,7 +89,7 @@ namespace RALVANOR
         {
             // A reminder only; the selection is kept either way. It appears when the chosen index
             // differs from bit 10 of the device parameter last read.
-            if (comboBox_sensor_select.SelectedIndex != Bits.getBit((uint)Library.hHolds.Device_SecretParam, 10))
+            if (comboBox_sensor_select.SelectedIndex != Bits.getBit(Library.hHolds.Device_SecretParam, 10))
             {
                 MessageBox.Show(this, "Вы поменяли тип сенсора. Не забудьте настроить системные параметры сенсора.",
                     "Напоминание", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

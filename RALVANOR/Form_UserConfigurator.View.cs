@@ -60,30 +60,30 @@ namespace RALVANOR
                 // Bits 6..9 of Device_SecretParam are "sensor off" flags for sensors 1..4. A set
                 // bit means off, so each checkbox shows the inverted bit: checked means the sensor
                 // is active.
-                Service_checkBox_Sens1.Checked = !Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 6));
-                Service_checkBox_Sens2.Checked = !Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 7));
-                Service_checkBox_Sens3.Checked = !Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 8));
-                Service_checkBox_Sens4.Checked = !Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 9));
+                Service_checkBox_Sens1.Checked = !Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 6));
+                Service_checkBox_Sens2.Checked = !Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 7));
+                Service_checkBox_Sens3.Checked = !Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 8));
+                Service_checkBox_Sens4.Checked = !Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 9));
 
                 // The same bits 6..9 decide tab visibility. A disabled sensor's tab is removed
                 // from the tab control, and an enabled one is put back. DrawGraph reads the same
                 // bits for the chart titles, so all three views stay consistent.
-                if (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 6)) == true)
+                if (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 6)) == true)
                     HideTab(tab_Sens1);
                 else
                     ShowTab(tab_Sens1);
 
-                if (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 7)) == true)
+                if (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 7)) == true)
                     HideTab(tab_Sens2);
                 else
                     ShowTab(tab_Sens2);
 
-                if (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 8)) == true)
+                if (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 8)) == true)
                     HideTab(tab_Sens3);
                 else
                     ShowTab(tab_Sens3);
 
-                if (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 9)) == true)
+                if (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 9)) == true)
                     HideTab(tab_Sens4);
                 else
                     ShowTab(tab_Sens4);
@@ -93,37 +93,37 @@ namespace RALVANOR
                 // From here on each checkbox mirrors one bit directly, with no inversion. Bits
                 // 0..5 and 11..15 of Device_SecretParam are used here, and bits 6..9 were used
                 // above. Bit 10 feeds the sensor selector further down.
-                Param_checkBox_EC1_Autocalib.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 0));
-                Param_checkBox_EC2_Autocalib.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 1));
-                Param_checkBox_O2_Autocalib.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 2));
-                Param_checkBox_IRTC_Autocalib.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 3));
+                Param_checkBox_EC1_Autocalib.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 0));
+                Param_checkBox_EC2_Autocalib.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 1));
+                Param_checkBox_O2_Autocalib.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 2));
+                Param_checkBox_IRTC_Autocalib.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 3));
 
-                Param_checkBox_Remove_CalibMenu.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 4));
-                Param_checkBox_EnableOFF_WithoutDock.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 5));
-                Param_checkBox_limit_I.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 11));
+                Param_checkBox_Remove_CalibMenu.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 4));
+                Param_checkBox_EnableOFF_WithoutDock.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 5));
+                Param_checkBox_limit_I.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 11));
 
-                Param_checkBox_disable_check_on_start_EC1.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 13));
-                Param_checkBox_disable_check_on_start_EC2.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 14));
+                Param_checkBox_disable_check_on_start_EC1.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 13));
+                Param_checkBox_disable_check_on_start_EC2.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 14));
 
-                Param_checkBox_dispaly_onoff_in_menu.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 12));
+                Param_checkBox_dispaly_onoff_in_menu.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 12));
 
                 // Device_SecretParam2 bits 0..7 come in pairs per sensor, in the order EC1, EC2,
                 // O2, TC. The even bit of each pair drives the "linear" box and the odd bit drives
                 // the "temp" box.
-                Param_checkBox_EC1_linear.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 0));
-                Param_checkBox_EC1_temp.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 1));
-                Param_checkBox_EC2_linear.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 2));
-                Param_checkBox_EC2_temp.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 3));
-                Param_checkBox_O2_linear.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 4));
-                Param_checkBox_O2_temp.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 5));
-                Param_checkBox_TC_linear.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 6));
-                Param_checkBox_TC_temp.Checked = Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 7));
+                Param_checkBox_EC1_linear.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 0));
+                Param_checkBox_EC1_temp.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 1));
+                Param_checkBox_EC2_linear.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 2));
+                Param_checkBox_EC2_temp.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 3));
+                Param_checkBox_O2_linear.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 4));
+                Param_checkBox_O2_temp.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 5));
+                Param_checkBox_TC_linear.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 6));
+                Param_checkBox_TC_temp.Checked = Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 7));
 
-                Params_chb_rotetescreen.Checked = (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 15)));
-                Params_chb_disTCprot.Checked = (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 9)));
-                Params_chb_disMosCheck.Checked = (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 10)));
-                Params_chb_heatECCheck.Checked = (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 11)));
-                specialArchiveCheck.Checked = (Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 12)));
+                Params_chb_rotetescreen.Checked = (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 15)));
+                Params_chb_disTCprot.Checked = (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 9)));
+                Params_chb_disMosCheck.Checked = (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 10)));
+                Params_chb_heatECCheck.Checked = (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 11)));
+                specialArchiveCheck.Checked = (Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam2, 12)));
                 #endregion
 
                 #region Вставка таймера неподвижности
@@ -151,8 +151,8 @@ namespace RALVANOR
 
                 // getBit yields 0 or 1, and that value is used directly as the list index. Each
                 // selector must therefore hold at least two items, in the order matching the bit.
-                comboBox_sensor_select.SelectedIndex = Bits.getBit((uint)Library.hHolds.Device_SecretParam, 10);
-                comboBox_sensor_select2.SelectedIndex = Bits.getBit((uint)Library.hHolds.Device_SecretParam2, 8);
+                comboBox_sensor_select.SelectedIndex = Bits.getBit(Library.hHolds.Device_SecretParam, 10);
+                comboBox_sensor_select2.SelectedIndex = Bits.getBit(Library.hHolds.Device_SecretParam2, 8);
                 #endregion
 
                 #region Вкладка "Беспроводная связь"
@@ -244,22 +244,22 @@ namespace RALVANOR
 
             // The pane title follows the same "sensor off" bits 6..9 that control the tabs in
             // UpdateHolds.
-            if (!(Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 6)) == true))
+            if (!(Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 6)) == true))
                 _plot_masterPane.PaneList[0].Title.Text = "Концентрация [EC1]" + Utils.UShortArrayToString(Library.Sens1_ElHim1.ASCII_Formula);
             else
                 _plot_masterPane.PaneList[0].Title.Text = "[EC1] Отключен";
 
-            if (!(Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 7)) == true))
+            if (!(Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 7)) == true))
                 _plot_masterPane.PaneList[1].Title.Text = "Концентрация [EC2]" + Utils.UShortArrayToString(Library.Sens2_ElHim2.ASCII_Formula);
             else
                 _plot_masterPane.PaneList[1].Title.Text = "[EC2] Отключен";
 
-            if (!(Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 8)) == true))
+            if (!(Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 8)) == true))
                 _plot_masterPane.PaneList[2].Title.Text = "Концентрация [O2]" + Utils.UShortArrayToString(Library.Sens3_O2.ASCII_Formula);
             else
                 _plot_masterPane.PaneList[2].Title.Text = "[O2] Отключен";
 
-            if (!(Convert.ToBoolean(Bits.getBit((uint)Library.hHolds.Device_SecretParam, 9)) == true))
+            if (!(Convert.ToBoolean(Bits.getBit(Library.hHolds.Device_SecretParam, 9)) == true))
                 _plot_masterPane.PaneList[3].Title.Text = "Концентрация [IR/TC]" + Utils.UShortArrayToString(Library.Sens4_IRTK.ASCII_Formula);
             else
                 _plot_masterPane.PaneList[3].Title.Text = "[IR/TC] Отключен";
