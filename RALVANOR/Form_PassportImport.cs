@@ -550,8 +550,7 @@ namespace RALVANOR
         private void button_browse_Click(object sender, EventArgs e)  //___________________________________открытие файла паспорта
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            DialogResult result = openFileDialog.ShowDialog(); // Show the dialog.
-            if (result == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {

@@ -860,11 +860,9 @@ namespace RALVANOR
             try
             {
                 // ParseExact requires the exact "dd.MM.yyyy HH:mm" pattern, for example
-                // "05.03.2024 14:30". Bad input stops before BW_ACTION is set.
-                DateTime dTime = DateTime.ParseExact(Device_maskedTextBox_build.Text, @"dd.MM.yyyy HH:mm", culture);
-                // The parsed time is stored in Library for the worker to write under
-                // WRITE_TIME_BUILD.
-                Library.DTime_forSave = dTime;
+                // "05.03.2024 14:30". Bad input stops before BW_ACTION is set. The parsed time is
+                // stored in Library for the worker to write under WRITE_TIME_BUILD.
+                Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_build.Text, @"dd.MM.yyyy HH:mm", culture);
             }
             catch (Exception ex)
             {

@@ -189,16 +189,14 @@ namespace RALVANOR
             try
             {
               IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-              DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd.MM.yyyy HH:mm", culture);
-              Library.DTime_forSave = cDatetime;
+              Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd.MM.yyyy HH:mm", culture);
             }
             catch (Exception exp)
             {
                 try
                 {
                     IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-                    DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd MM yyyy HH:mm", culture);
-                    Library.DTime_forSave = cDatetime;
+                    Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd MM yyyy HH:mm", culture);
                 }
                 catch
                 {
@@ -208,16 +206,14 @@ namespace RALVANOR
                         // In a custom format '/' stands for the culture's date separator and ':'
                         // for its time separator. So this pattern expects ru-RU's separator, or
                         // the user's override of it, and not necessarily a literal slash.
-                        DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd/MM/yyyy HH:mm", culture);
-                        Library.DTime_forSave = cDatetime;
+                        Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd/MM/yyyy HH:mm", culture);
                     }
                     catch
                     {
                         try
                         {
                             IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-                            DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd-MM-yyyy HH:mm", culture);
-                            Library.DTime_forSave = cDatetime;
+                            Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_datetime.Text, "dd-MM-yyyy HH:mm", culture);
                         }
                         catch
                         {
@@ -246,8 +242,7 @@ namespace RALVANOR
             try
             {
                 IFormatProvider culture = new System.Globalization.CultureInfo("ru-RU", true);
-                    DateTime cDatetime = DateTime.ParseExact(Device_maskedTextBox_verify.Text, "dd.MM.yyyy HH:mm", culture);
-                    Library.DTime_forSave = cDatetime;
+                    Library.DTime_forSave = DateTime.ParseExact(Device_maskedTextBox_verify.Text, "dd.MM.yyyy HH:mm", culture);
             }
             catch(Exception exp)
             {
